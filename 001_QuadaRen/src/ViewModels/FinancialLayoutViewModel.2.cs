@@ -1,0 +1,13 @@
+namespace QuadaRen.ViewModels
+{
+    public class FinancialLayoutViewModel : KeypadViewModelBase
+    {
+        public string ContentButtonPercent { get => ButtonsInverted ? "±%" : "% of"; }
+
+        protected override void UpdateButtonsInvertedDependents()
+        {
+            // Keeps the percent label in step whenever ButtonsInverted changes.
+            OnPropertyChanged(nameof(ContentButtonPercent));
+        }
+    }
+}

@@ -1,0 +1,13 @@
+namespace QuadaRen.ViewModels
+{
+	// Reuses and extends the same calculator screen as in "basic" layout, customizing some of its properties.
+	// It is not clear now, or different layouts should be customizable in a single view?
+	public partial class SimpleLayoutViewModel : KeypadViewModelBase
+	{
+		/// <summary>
+		/// Shows the format controls, as the programmer layout does. All other switches keep the
+		/// base defaults.
+		/// </summary>
+		public override bool ShowFormats => true;
+	}
+}
