@@ -3809,4 +3809,9 @@ namespace QuadaRen.Translations
       }
     }
   }
+
+  // Imported by BuiltInFunctions (using static) and HomeView (using); no member of either is read.
+  public static class ExceptionStrings { }
 }
+
+namespace QuadaRen.Translations.Extensions { public static class TranslationExtensions { } }
