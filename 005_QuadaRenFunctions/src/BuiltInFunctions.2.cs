@@ -1,4 +1,3 @@
-using QuadaRen.Base.Enums;
 using QuadaRen.Translations;
 using CommunityToolkit.Mvvm.ComponentModel;
 using System.Collections.ObjectModel;

@@ -252,7 +252,7 @@ public partial class BuiltInFunctions
             [
                 new FunctionParameterItem { Name = "discount_rate", DescriptionParts = [FunctionStrings.parameter_dcf_discount_rate] },
                 new FunctionParameterItem { Name = "values", DescriptionParts = [FunctionStrings.parameter_dcf_values] },
-                new FunctionParameterItem { Name = "start_period", DescriptionParts = [FunctionStrings.parameter_dcf_values] }
+                new FunctionParameterItem { Name = "start_period", DescriptionParts = [FunctionStrings.parameter_dcf_startperiod] }
             ],
             DescriptionParts = [FunctionStrings.description_DCF]
         });

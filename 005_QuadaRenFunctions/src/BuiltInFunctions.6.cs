@@ -1,4 +1,3 @@
-using QuadaRen.Base.Functions;
 using QuadaRen.Translations;
 using NCalc;
 using NCalc.Exceptions;

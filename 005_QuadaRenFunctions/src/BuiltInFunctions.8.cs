@@ -1,5 +1,4 @@
 using System.Numerics;
-using QuadaRen.Base.Core;
 using QuadaRen.Translations;
 using NCalc;
 using NCalc.Exceptions;

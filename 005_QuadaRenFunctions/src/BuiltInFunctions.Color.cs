@@ -555,7 +555,7 @@ public partial class BuiltInFunctions
     /// Returns the optional Boolean argument at the given index, or defaultValue if it is missing or null.
     /// A number is accepted as well and counts as true when it is not zero.
     /// </summary>
-    private static bool ExtractOptionalBoolean(Expression[] arguments, int index, MathHelperOptions opts, bool defaultValue)
+    private static bool ExtractOptionalBoolean(Expression[] arguments, int index, MathHelperOptions opts, bool defaultValue = false)
     {
         if (arguments.Length <= index)
         {

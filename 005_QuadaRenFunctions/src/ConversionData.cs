@@ -10,6 +10,8 @@ namespace QuadaRen.Functions;
 /// </summary>
 public static class ConversionData
 {
+    internal const NCalc.ExpressionOptions ConversionExpressionOptions = BuiltInFunctions.BaseExpressionOptions;
+
     /// <summary>
     /// Keyed by group, each list holds one-way formulas. A reverse conversion needs its own entry,
     /// and a pair that is not listed has no formula here even when both units share a group. Each
@@ -83,8 +85,8 @@ public static class ConversionData
         conversionFunctions.Add(new ConversionFunction() { FromUnit = UnitOfMeasurement.m, ToUnit = UnitOfMeasurement.mi, Expression = "x / 1609.344" });
         conversionFunctions.Add(new ConversionFunction() { FromUnit = UnitOfMeasurement.mi, ToUnit = UnitOfMeasurement.ft, Expression = "x * 5280" });
         conversionFunctions.Add(new ConversionFunction() { FromUnit = UnitOfMeasurement.ft, ToUnit = UnitOfMeasurement.mi, Expression = "x / 5280" });
-        conversionFunctions.Add(new ConversionFunction() { FromUnit = UnitOfMeasurement.ft, ToUnit = UnitOfMeasurement.yd, Expression = "x * 3" });
-        conversionFunctions.Add(new ConversionFunction() { FromUnit = UnitOfMeasurement.yd, ToUnit = UnitOfMeasurement.ft, Expression = "x / 3" });
+        conversionFunctions.Add(new ConversionFunction() { FromUnit = UnitOfMeasurement.ft, ToUnit = UnitOfMeasurement.yd, Expression = "x / 3" });
+        conversionFunctions.Add(new ConversionFunction() { FromUnit = UnitOfMeasurement.yd, ToUnit = UnitOfMeasurement.ft, Expression = "x * 3" });
         conversionFunctions.Add(new ConversionFunction() { FromUnit = UnitOfMeasurement.mi, ToUnit = UnitOfMeasurement.yd, Expression = "x * 1760" });
         conversionFunctions.Add(new ConversionFunction() { FromUnit = UnitOfMeasurement.yd, ToUnit = UnitOfMeasurement.mi, Expression = "x / 1760" });
         conversionFunctions.Add(new ConversionFunction() { FromUnit = UnitOfMeasurement.@in, ToUnit = UnitOfMeasurement.ft, Expression = "x / 12" });
@@ -310,8 +312,8 @@ public static class ConversionData
         conversionFunctions.Add(new ConversionFunction() { FromUnit = UnitOfMeasurement.k, ToUnit = UnitOfMeasurement.c, Expression = "x - 273.15" });
         ConversionFunctionMap.Add(UnitOfMeasurementGroup.Temperature, conversionFunctions);
         conversionFunctions = new List<ConversionFunction>();
-        conversionFunctions.Add(new ConversionFunction() { FromUnit = UnitOfMeasurement.mps, ToUnit = UnitOfMeasurement.mpm, Expression = "x / 60" });
-        conversionFunctions.Add(new ConversionFunction() { FromUnit = UnitOfMeasurement.mpm, ToUnit = UnitOfMeasurement.mps, Expression = "x * 60" });
+        conversionFunctions.Add(new ConversionFunction() { FromUnit = UnitOfMeasurement.mps, ToUnit = UnitOfMeasurement.mpm, Expression = "x * 60" });
+        conversionFunctions.Add(new ConversionFunction() { FromUnit = UnitOfMeasurement.mpm, ToUnit = UnitOfMeasurement.mps, Expression = "x / 60" });
         conversionFunctions.Add(new ConversionFunction() { FromUnit = UnitOfMeasurement.mps, ToUnit = UnitOfMeasurement.kmps, Expression = "x / 1000" });
         conversionFunctions.Add(new ConversionFunction() { FromUnit = UnitOfMeasurement.kmps, ToUnit = UnitOfMeasurement.mps, Expression = "x * 1000" });
         // m/s × 3.6 gives km/h. Example: 10 mps → 36 kmph.
@@ -323,18 +325,18 @@ public static class ConversionData
         conversionFunctions.Add(new ConversionFunction() { FromUnit = UnitOfMeasurement.inps, ToUnit = UnitOfMeasurement.mps, Expression = "x * 0.0254" });
         conversionFunctions.Add(new ConversionFunction() { FromUnit = UnitOfMeasurement.mps, ToUnit = UnitOfMeasurement.ydps, Expression = "x / 0.9144" });
         conversionFunctions.Add(new ConversionFunction() { FromUnit = UnitOfMeasurement.ydps, ToUnit = UnitOfMeasurement.mps, Expression = "x * 0.9144" });
-        conversionFunctions.Add(new ConversionFunction() { FromUnit = UnitOfMeasurement.kmps, ToUnit = UnitOfMeasurement.mph, Expression = "x / 1.609344" });
-        conversionFunctions.Add(new ConversionFunction() { FromUnit = UnitOfMeasurement.mph, ToUnit = UnitOfMeasurement.kmps, Expression = "x * 1.609344" });
-        conversionFunctions.Add(new ConversionFunction() { FromUnit = UnitOfMeasurement.mps, ToUnit = UnitOfMeasurement.mph, Expression = "x / 1609.344" });
-        conversionFunctions.Add(new ConversionFunction() { FromUnit = UnitOfMeasurement.mph, ToUnit = UnitOfMeasurement.mps, Expression = "x * 1609.344" });
-        conversionFunctions.Add(new ConversionFunction() { FromUnit = UnitOfMeasurement.kmps, ToUnit = UnitOfMeasurement.knot, Expression = "x / 1.852" });
-        conversionFunctions.Add(new ConversionFunction() { FromUnit = UnitOfMeasurement.knot, ToUnit = UnitOfMeasurement.kmps, Expression = "x * 1.852" });
-        // Mach is fixed here at 343 m/s. 343 × 3.6 = 1234.8, which is the factor used for the kmps
+        conversionFunctions.Add(new ConversionFunction() { FromUnit = UnitOfMeasurement.kmph, ToUnit = UnitOfMeasurement.mph, Expression = "x / 1.609344" });
+        conversionFunctions.Add(new ConversionFunction() { FromUnit = UnitOfMeasurement.mph, ToUnit = UnitOfMeasurement.kmph, Expression = "x * 1.609344" });
+        conversionFunctions.Add(new ConversionFunction() { FromUnit = UnitOfMeasurement.mps, ToUnit = UnitOfMeasurement.mph, Expression = "x / 0.44704" });
+        conversionFunctions.Add(new ConversionFunction() { FromUnit = UnitOfMeasurement.mph, ToUnit = UnitOfMeasurement.mps, Expression = "x * 0.44704" });
+        conversionFunctions.Add(new ConversionFunction() { FromUnit = UnitOfMeasurement.kmph, ToUnit = UnitOfMeasurement.knot, Expression = "x / 1.852" });
+        conversionFunctions.Add(new ConversionFunction() { FromUnit = UnitOfMeasurement.knot, ToUnit = UnitOfMeasurement.kmph, Expression = "x * 1.852" });
+        // Mach is fixed here at 343 m/s. 343 × 3.6 = 1234.8, which is the factor used for the kmph
         // pair below.
         conversionFunctions.Add(new ConversionFunction() { FromUnit = UnitOfMeasurement.mps, ToUnit = UnitOfMeasurement.mach, Expression = "x / 343" });
         conversionFunctions.Add(new ConversionFunction() { FromUnit = UnitOfMeasurement.mach, ToUnit = UnitOfMeasurement.mps, Expression = "x * 343" });
-        conversionFunctions.Add(new ConversionFunction() { FromUnit = UnitOfMeasurement.kmps, ToUnit = UnitOfMeasurement.mach, Expression = "x / 1234.8" });
-        conversionFunctions.Add(new ConversionFunction() { FromUnit = UnitOfMeasurement.mach, ToUnit = UnitOfMeasurement.kmps, Expression = "x * 1234.8" });
+        conversionFunctions.Add(new ConversionFunction() { FromUnit = UnitOfMeasurement.kmph, ToUnit = UnitOfMeasurement.mach, Expression = "x / 1234.8" });
+        conversionFunctions.Add(new ConversionFunction() { FromUnit = UnitOfMeasurement.mach, ToUnit = UnitOfMeasurement.kmph, Expression = "x * 1234.8" });
         ConversionFunctionMap.Add(UnitOfMeasurementGroup.Speed, conversionFunctions);
         conversionFunctions = new List<ConversionFunction>();
         // pa is the main hub. 1 atm = 101,325 pa, so the hpa pair uses the same number divided by
@@ -484,10 +486,10 @@ public static class ConversionData
         // The factor is 235.214583 / 100, so this stays consistent with the mpg pair above.
         conversionFunctions.Add(new ConversionFunction() { FromUnit = UnitOfMeasurement.lhkm, ToUnit = UnitOfMeasurement.ghmi, Expression = "x / 2.35214583" });
         conversionFunctions.Add(new ConversionFunction() { FromUnit = UnitOfMeasurement.ghmi, ToUnit = UnitOfMeasurement.lhkm, Expression = "x * 2.35214583" });
-        conversionFunctions.Add(new ConversionFunction() { FromUnit = UnitOfMeasurement.lkm, ToUnit = UnitOfMeasurement.lmi, Expression = "x / 1.609344" });
-        conversionFunctions.Add(new ConversionFunction() { FromUnit = UnitOfMeasurement.lmi, ToUnit = UnitOfMeasurement.lkm, Expression = "x * 1.609344" });
-        conversionFunctions.Add(new ConversionFunction() { FromUnit = UnitOfMeasurement.lhkm, ToUnit = UnitOfMeasurement.lmi, Expression = "x / 0.01609344" });
-        conversionFunctions.Add(new ConversionFunction() { FromUnit = UnitOfMeasurement.lmi, ToUnit = UnitOfMeasurement.lhkm, Expression = "x * 0.01609344" });
+        conversionFunctions.Add(new ConversionFunction() { FromUnit = UnitOfMeasurement.lkm, ToUnit = UnitOfMeasurement.lmi, Expression = "x * 1.609344" });
+        conversionFunctions.Add(new ConversionFunction() { FromUnit = UnitOfMeasurement.lmi, ToUnit = UnitOfMeasurement.lkm, Expression = "x / 1.609344" });
+        conversionFunctions.Add(new ConversionFunction() { FromUnit = UnitOfMeasurement.lhkm, ToUnit = UnitOfMeasurement.lmi, Expression = "x * 0.01609344" });
+        conversionFunctions.Add(new ConversionFunction() { FromUnit = UnitOfMeasurement.lmi, ToUnit = UnitOfMeasurement.lhkm, Expression = "x / 0.01609344" });
         ConversionFunctionMap.Add(UnitOfMeasurementGroup.Fuel, conversionFunctions);
     }
 
