@@ -29,7 +29,7 @@ namespace QuadaRen
         /// sbyte, 2 ushort, -2 short, 4 uint, -4 int, 8 ulong, -8 long. Any other number returns
         /// value unchanged.
         /// </summary>
-        public static object ConvertIntegerToSpecificType(object value, int typeSpecifier)
+        public static object ConvertIntegerToSpecificType(this object value, int typeSpecifier)
         {
             if (value == null)
                 throw new ArgumentNullException(nameof(value));
@@ -75,7 +75,7 @@ namespace QuadaRen
         /// </summary>
         /// <param name="boxedRadians">The angle in radians.</param>
         /// <returns>The equivalent angle in degrees.</returns>
-		public static object? RadiansToDegrees(object boxedRadians)
+		public static object? RadiansToDegrees(this object boxedRadians)
 		{
 			if (boxedRadians == null)
 				return null;
@@ -104,7 +104,7 @@ namespace QuadaRen
         /// </summary>
         /// <param name="boxedDegrees">The angle in degrees.</param>
         /// <returns>The equivalent angle in radians.</returns>
-		public static object? DegreesToRadians(object boxedDegrees)
+		public static object? DegreesToRadians(this object boxedDegrees)
 		{
 			if (boxedDegrees == null)
 				return null;
@@ -132,7 +132,7 @@ namespace QuadaRen
         /// </summary>
         /// <param name="value">The value to reduce in type.</param>
         /// <returns>A more minimal type if possible, otherwise the value itself; null if the value is null.</returns>
-		public static object? ReduceNumericType(object value)
+		public static object? ReduceNumericType(this object value)
 		{
 			if (value == null)
 				return null;
@@ -150,7 +150,9 @@ namespace QuadaRen
 							: bigDecimalValue <= double.MaxValue && bigDecimalValue >= double.MinValue
 								? (object)(double)bigDecimalValue
 								: bigDecimalValue
-					: ReduceToSmallestInteger((long)bigDecimalValue.GetWholePart());
+					: bigDecimalValue <= long.MaxValue && bigDecimalValue >= long.MinValue
+						? ReduceToSmallestInteger((long)bigDecimalValue.GetWholePart())
+						: bigDecimalValue.GetWholePart();
 			}
 
 			// A whole float such as 3.0f becomes sbyte 3; the (long) cast needs the value in long
@@ -159,7 +161,7 @@ namespace QuadaRen
 			{
 				return HasFractionalPart(floatValue)
 					? floatValue
-					: ReduceToSmallestInteger((long)floatValue);
+					: floatValue >= long.MinValue && floatValue <= long.MaxValue ? ReduceToSmallestInteger((long)floatValue) : floatValue;
 			}
 
 			if (value is double doubleValue)
@@ -171,14 +173,14 @@ namespace QuadaRen
 					var converted = (float)doubleValue;
 					return converted == doubleValue ? (object)converted : doubleValue;
 				}
-				return ReduceToSmallestInteger((long)doubleValue);
+				return doubleValue >= long.MinValue && doubleValue <= long.MaxValue ? ReduceToSmallestInteger((long)doubleValue) : doubleValue;
 			}
 
 			if (value is decimal decValue)
 			{
 				return HasFractionalPart(decValue)
 					? decValue
-					: ReduceToSmallestInteger((long)decValue);
+					: decValue >= long.MinValue && decValue <= long.MaxValue ? ReduceToSmallestInteger((long)decValue) : decValue;
 			}
 
 			if (value is byte || value is sbyte || value is short || value is ushort ||
