@@ -1,4 +1,9 @@
+using System;
+using System.Collections.Generic;
 using System.Data;
+using System.Globalization;
+using System.Linq;
+using System.Threading.Tasks;
 using System.Diagnostics.CodeAnalysis;
 using System.Numerics;
 using System.Text;
@@ -16,6 +21,7 @@ using Tlumach;
 using QuadaRen.Functions;
 using QuadaRen.Models;
 using QuadaRen.Translations;
+using CalcException = QuadaRen.Base.QuadaRenUserError;
 
 namespace QuadaRen;
 
@@ -321,7 +327,7 @@ public partial class CalcModel : ObservableObject
       {
          EvaluateUserFunction(functionItem, name, args);
       }
-      else if (BuiltInFunctions.Handle(name.ToLowerInvariant(), functionParameters, Options, _mathHelperOptions!.Value, ref parameterValue))
+      else if (BuiltInFunctions.Handle(name.ToLowerInvariant(), functionParameters, Options, _mathHelperOptions!.Value, out parameterValue))
       {
          args.Result = parameterValue.ReduceNumericType();
       }
@@ -559,7 +565,7 @@ public partial class CalcModel : ObservableObject
       Memory.Set(name, value);
    }
 
-   internal string GetLastResultAsText(NumberFormatParameters formatParameters, bool emptyForNull)
+   internal string GetLastResultAsText(NumberFormatParameters formatParameters, bool emptyForNull = false)
    {
       if (LastResult is null)
       {
@@ -669,7 +675,7 @@ public partial class CalcModel : ObservableObject
          case Percent pct:
             // Percent display replaces only the decimal-like formats. Hex, octal and binary keep
             // their format, and the unwrapped value is formatted by the second switch.
-            if (formatParameters.NumberResultFormat == NumberFormat.Decimal || formatParameters.NumberResultFormat == NumberFormat.Currency || formatParameters.NumberResultFormat == NumberFormat.Standard)
+            if (formatParameters.NumberResultFormat == NumberFormat.Decimal || formatParameters.NumberResultFormat == NumberFormat.Currency || formatParameters.NumberResultFormat == NumberFormat.None)
             {
                formatParameters.NumberResultFormat = NumberFormat.Percent;
             }
@@ -729,7 +735,7 @@ public partial class CalcModel : ObservableObject
                      return Options.DateCopyWithSeconds switch
                      {
                         IncludeSeconds.Never => dt.ToString("f"),
-                        IncludeSeconds.NonZeroSeconds => nullSeconds ? dt.ToString("f") : dt.ToString("F"),
+                        IncludeSeconds.NonZero => nullSeconds ? dt.ToString("f") : dt.ToString("F"),
                         _ => dt.ToString("F"),
                      };
                   }
@@ -738,7 +744,7 @@ public partial class CalcModel : ObservableObject
                      return Options.DateCopyWithSeconds switch
                      {
                         IncludeSeconds.Never => dt.ToString("g"),
-                        IncludeSeconds.NonZeroSeconds => nullSeconds ? dt.ToString("g") : dt.ToString("G"),
+                        IncludeSeconds.NonZero => nullSeconds ? dt.ToString("g") : dt.ToString("G"),
                         _ => dt.ToString("G"),
                      };
                   }
@@ -1085,6 +1091,96 @@ public partial class CalcModel : ObservableObject
       {
          return "0b" + output;
       }
+   }
+
+   /// <summary>
+   /// Octal digits of the value's own width (e.g. (sbyte)-1 gives 377); prefix "0o" unless prettified.
+   /// </summary>
+   private string GetOctString<T>(T value, NumberFormatParameters formatParameters)
+   {
+      string? output = value switch
+      {
+         sbyte v => v.ToOctalString(), byte v => v.ToOctalString(), short v => v.ToOctalString(), ushort v => v.ToOctalString(),
+         int v => v.ToOctalString(), uint v => v.ToOctalString(), long v => v.ToOctalString(), ulong v => v.ToOctalString(),
+         BigInteger v => v.ToOctalString(), float v => v.ToOctalString(), double v => v.ToOctalString(), decimal v => v.ToOctalString(),
+         _ => null,
+      };
+      if (value is BigDecimal)
+         return Strings.message_HexFormatNotSupportedForBigDecimal.CurrentValue;
+      if (output is null)
+         return string.Empty;
+      if (formatParameters.InsertSeparator)
+         output = InsertSeparator(output, formatParameters);
+      return formatParameters.Target == FormatTarget.Prettified ? output : "0o" + output;
+   }
+
+   /// <summary>
+   /// Decimal text: Fixed0..Fixed6 (and Fixed with NumberDecimalPoints) round, Currency and Percent add the
+   /// culture's symbols, group separators go to non-reuse text when asked and to prettified text by
+   /// InsertSeparator. Reuse text keeps the engine's decimal separator and no groups, so it parses again.
+   /// </summary>
+   private string GetDecimalString<T>(T value, bool addGroupSeparators, NumberFormatParameters formatParameters)
+   {
+      var culture = CultureInfo.CurrentCulture.NumberFormat;
+      bool reuse = formatParameters.Target == FormatTarget.Reuse;
+      int? decimals = formatParameters.NumberResultFormat switch
+      {
+         NumberFormat.Fixed => Options.NumberDecimalPoints,
+         >= NumberFormat.Fixed0 and <= NumberFormat.Fixed6 => formatParameters.NumberResultFormat - NumberFormat.Fixed0,
+         _ => null,
+      };
+      string fmt = decimals is int n ? "F" + n : "G15";
+      string text = value switch
+      {
+         double v => v.ToString(fmt, CultureInfo.InvariantCulture),
+         float v => v.ToString(decimals is null ? "G7" : fmt, CultureInfo.InvariantCulture),
+         decimal v => decimals is null ? (v / 1.0000000000000000000000000000m).ToString(CultureInfo.InvariantCulture) : v.ToString(fmt, CultureInfo.InvariantCulture),
+         BigDecimal v => (decimals is int d ? BigDecimal.Round(v, d) : v).ToString(CultureInfo.InvariantCulture),
+         IFormattable v => v.ToString(null, CultureInfo.InvariantCulture),
+         _ => value?.ToString() ?? string.Empty,
+      };
+      if (text.Contains('E') || text.Contains("Infinity") || text.Contains("NaN"))
+         return text;
+      bool negative = text.StartsWith('-');
+      if (negative)
+         text = text[1..];
+      int dot = text.IndexOf('.');
+      string whole = dot < 0 ? text : text[..dot];
+      string fraction = dot < 0 ? string.Empty : text[(dot + 1)..];
+      if (formatParameters.Target == FormatTarget.Prettified)
+         whole = formatParameters.InsertSeparator ? InsertSeparator(whole, formatParameters) : whole;
+      else if (addGroupSeparators && !reuse)
+         whole = InsertSeparator(whole, new NumberFormatParameters { Target = FormatTarget.Prettified, CharsInGroup = 3, SeparatorChar = culture.NumberGroupSeparator.Length == 1 ? culture.NumberGroupSeparator[0] : ' ' });
+      string separator = reuse ? GetCurrentDecimalSeparator() : culture.NumberDecimalSeparator;
+      if (separator.Length == 0)
+         separator = culture.NumberDecimalSeparator;
+      text = (negative ? "-" : string.Empty) + whole + (fraction.Length > 0 ? separator + fraction : string.Empty);
+      if (formatParameters.NumberResultFormat == NumberFormat.Percent)
+         return text + (reuse ? "%" : culture.PercentSymbol);
+      if (formatParameters.NumberResultFormat == NumberFormat.Currency && !reuse)
+         return culture.CurrencyPositivePattern is 0 or 2 ? culture.CurrencySymbol + text : text + " " + culture.CurrencySymbol;
+      return text;
+   }
+
+   /// <summary>
+   /// Raw bytes of the value's own type, most significant first (null for types without a byte form).
+   /// </summary>
+   private static byte[]? GetBytes<T>(T value)
+   {
+      byte[]? bytes = value switch
+      {
+         sbyte v => [(byte)v], byte v => [v],
+         short v => BitConverter.GetBytes(v), ushort v => BitConverter.GetBytes(v),
+         int v => BitConverter.GetBytes(v), uint v => BitConverter.GetBytes(v),
+         long v => BitConverter.GetBytes(v), ulong v => BitConverter.GetBytes(v),
+         float v => BitConverter.GetBytes(v), double v => BitConverter.GetBytes(v),
+         decimal v => Array.ConvertAll(decimal.GetBits(v), BitConverter.GetBytes).SelectMany(b => b).ToArray(),
+         BigInteger v => TrimLeadingZero(v.ToByteArray(isUnsigned: false, isBigEndian: true)),
+         _ => null,
+      };
+      if (bytes is not null && value is not BigInteger && BitConverter.IsLittleEndian)
+         Array.Reverse(bytes);
+      return bytes;
    }
 
    /// <summary>

@@ -32,7 +32,7 @@ internal static class LanguageOptionsHelper
             Content = Strings.caption_option_language_default,
         };
         firstItem.Classes.Add("OptionsComboItem");
-        comboBox.Items.Add(item: firstItem);
+        comboBox.Items.Add(firstItem);
 
         foreach (CultureInfo info in _availableCultures)
         {
@@ -42,7 +42,7 @@ internal static class LanguageOptionsHelper
             };
             firstItem.Classes.Add("OptionsComboItem");
             index++;
-            comboBox.Items.Add(item: firstItem);
+            comboBox.Items.Add(firstItem);
             if (info.Name.Equals(currentCulture, System.StringComparison.OrdinalIgnoreCase))
             {
                 // Exact match required; no prefix/startsWith fallback.

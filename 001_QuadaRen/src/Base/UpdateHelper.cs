@@ -9,17 +9,23 @@ using Avalonia.Threading;
 
 namespace QuadaRen.Base;
 
+internal enum UpdateCheckResult { NoUpdates, ErrorOccurred, NewVersion }
+
 internal static class UpdateHelper
 {
+    /// <summary>The manual check (About window) reports its outcome; the automatic one ignores it.</summary>
+    public static Task<UpdateCheckResult> CheckForUpdatesAsync(bool manual) => CheckForUpdatesAsync(CancellationToken.None);
+
+
     /// <summary>
     /// Downloads the change log and posts an update notice on the UI thread if it names a newer,
     /// non-skipped version.
     /// </summary>
-    public static async Task CheckForUpdatesAsync(CancellationToken cancellationToken = default)
+    public static async Task<UpdateCheckResult> CheckForUpdatesAsync(CancellationToken cancellationToken = default)
     {
         if (!Utils.IsDesktop)
         {
-            return;
+            return UpdateCheckResult.NoUpdates;
         }
         
         // Save current check time
@@ -35,30 +41,30 @@ internal static class UpdateHelper
         {
             response = await Utils.SendHttpRequestAsync(
                                             httpClient, HttpMethod.Get,
-                                            "https://updates.example/calc/changes.txt",
+                                            AppOptions.Instance.UpdateCheckUrl is { Length: > 0 } url ? url : "https://updates.example/calc/changes.txt",
                                             retryCount: 1,
                                             cancellationToken: cancellationToken);
             if (response == null)
             {
-                return;
+                return UpdateCheckResult.ErrorOccurred;
             }
         }
         catch (QuadaRenDebugError e)
         {
             App.ShowDebugError(e);
-            return;
+            return UpdateCheckResult.ErrorOccurred;
         }
         catch (Exception e)
         {
             App.ShowDebugError(e);
-            return;
+            return UpdateCheckResult.ErrorOccurred;
         }
         
 
         if (response.StatusCode != HttpStatusCode.OK)
         {
             App.ShowDebugError(new QuadaRenDebugError($"Update check returned status code '{response.StatusCode}'"));
-            return;
+            return UpdateCheckResult.ErrorOccurred;
         }
 
         // Without a Content-Type header the value stays empty and fails the text/plain test below;
@@ -71,7 +77,7 @@ internal static class UpdateHelper
         }
         if (contentType == null)
         {
-            return;
+            return UpdateCheckResult.ErrorOccurred;
         }
         
         // Drops parameters such as charset, so "text/plain; charset=utf-8" becomes "text/plain".
@@ -83,7 +89,7 @@ internal static class UpdateHelper
 
         if (!contentType.Equals("text/plain", StringComparison.OrdinalIgnoreCase))
         {
-            return;
+            return UpdateCheckResult.ErrorOccurred;
         }
 
         var changesText = await response.Content.ReadAsStringAsync(cancellationToken);
@@ -93,13 +99,13 @@ internal static class UpdateHelper
         // storing the real time.
         if (newVersion.Length == 0 || newVersion.Equals(AppOptions.Instance.SkipNotificationVersion))
         {
-            return;
+            return UpdateCheckResult.NoUpdates;
         }
         else
         {
             if (!CheckVersion(newVersion))
             {
-                return;
+                return UpdateCheckResult.NoUpdates;
             }
             var historyText = ExtractHistory(changesText);
             Dispatcher.UIThread.Post(() => {
@@ -109,6 +115,7 @@ internal static class UpdateHelper
 
         //No need to check until half a day has passed
         AppOptions.Instance.LastUpdateCheck = checkTime;
+        return UpdateCheckResult.NewVersion;
     }
 
     /// <summary>

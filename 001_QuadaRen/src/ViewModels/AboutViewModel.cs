@@ -3,6 +3,7 @@ using System.Threading.Tasks;
 using CommunityToolkit.Mvvm.ComponentModel;
 using CommunityToolkit.Mvvm.Input;
 using QuadaRen;
+using QuadaRen.Base;
 using QuadaRen.Translations;
 using MsBox.Avalonia;
 using MsBox.Avalonia.Enums;
@@ -37,6 +38,9 @@ internal partial class AboutViewModel : ViewModelBase
             App.ShowDebugError(ex);
         }
     }
+
+    [RelayCommand]
+    private async Task OpenUri(object? uri) => await App.OpenExternalLinkAsync(uri?.ToString() ?? AppHomepage);
 
     [RelayCommand]
     private void Confirm()

@@ -7,7 +7,6 @@ using Avalonia.Controls.Primitives;
 using Avalonia.Media;
 using Avalonia.Styling;
 using QuadaRen.Views;
-using ExchangeRates;
 
 
 namespace QuadaRen.ViewModels;
@@ -44,4 +43,14 @@ public partial class AppViewModel : ObservableObject
             mainWindow.WindowState = WindowState.Minimized;
         }
     }
+
+    [RelayCommand]
+    private static void Settings()
+    {
+        ShowMainWindow();
+        MainViewModel.Settings();
+    }
+
+    [RelayCommand]
+    private static void ExitApplication() => MainViewModel.ExitApplication();
 }

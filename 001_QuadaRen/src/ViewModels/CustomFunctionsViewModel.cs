@@ -6,8 +6,6 @@ using Microsoft.Extensions.DependencyInjection;
 using MsBox.Avalonia;
 using Avalonia.Threading;
 using QuadaRen.Functions;
-using QuadaRen.Localization;
-using CalcEngine;
 
 
 namespace QuadaRen.ViewModels;
@@ -59,6 +57,7 @@ internal partial class CustomFunctionsViewModel : ViewModelBase
     [RelayCommand]
     private void Confirm()
     {
+        AppOptions.Instance.CustomFunctionsDir = SelectedDir ?? string.Empty;
         _close?.Invoke(true);
     }
 

@@ -27,6 +27,7 @@ using QuadaRen.Functions;
 using QuadaRen.Models;
 using QuadaRen.Services;
 using QuadaRen.Translations;
+using QuadaRen.Views;
 
 namespace QuadaRen.ViewModels {
     public partial class HomeViewModel : ViewModelBase {

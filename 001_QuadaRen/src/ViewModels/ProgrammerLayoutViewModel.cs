@@ -6,7 +6,7 @@ namespace QuadaRen.ViewModels;
 /// Programmer keypad: fixed "." separator, symbol operators, no percent calculation, and format
 /// selection shown.
 /// </summary>
-internal class ProgrammerLayoutViewModel : KeypadViewModelBase, INotifyPropertyChanged
+public class ProgrammerLayoutViewModel : KeypadViewModelBase, INotifyPropertyChanged
 {
     public override bool ShowFormats => true;
     public override bool UseSymbolsForBinaryOps => true;

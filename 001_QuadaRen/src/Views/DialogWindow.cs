@@ -90,7 +90,12 @@ public class DialogWindow : Window
 
         if (e.Key == Key.Enter)
         {
-            Close(true);
+            // Enter works like the OK button, whose command saves what was typed; a dialog with
+            // no such button closes as OK. A closed dialog (e.g. Enter on Cancel) is left alone.
+            if (this.FindControl<Button>("OKButton") is not { Command: { } ok } okButton)
+                Close(true);
+            else if (IsVisible && okButton.IsEffectivelyEnabled)
+                ok.Execute(okButton.CommandParameter);
             e.Handled = true;
             return;
         }

@@ -27,7 +27,7 @@ namespace QuadaRen.Views
             // because no caller awaits this lambda.
             Dispatcher.UIThread.Post(async () =>
             {
-                await vm.HistoryReuseExpressionAsync(DataContext as Models.HistoryItem, throwOnError: false);
+                await vm.HistoryReuseExpressionAsync(DataContext as Models.HistoryItem, updateDefault: false);
             });
         }
 
@@ -41,7 +41,7 @@ namespace QuadaRen.Views
 
             Dispatcher.UIThread.Post(async () =>
             {
-                await vm.HistoryReuseResultAsync(DataContext as Models.HistoryItem, throwOnError: false);
+                await vm.HistoryReuseResultAsync(DataContext as Models.HistoryItem, updateDefault: false);
             });
         }
     }

@@ -74,6 +74,9 @@ namespace QuadaRen.Views
             }
         }
 
+        // Only ExpressionEdit_PropertyChanged above is built from this file; HomeView.axaml.cs holds the
+        // members below (see versions.md §2.3).
+#if HOMEVIEW_2_2_DUPLICATES
         private void VM_InsertTextRequested(object? sender, InsertTextRequestedArgs e)
         {
             string textToInsert = e.TextToInsert;
@@ -752,5 +755,6 @@ namespace QuadaRen.Views
         private void MenuItemAppVersion_Tapped(object? sender, TappedEventArgs e)
         {
         }
+    #endif
     }
 }

@@ -5,7 +5,6 @@ using Avalonia.Interactivity;
 using QuadaRen.Base;
 using QuadaRen.ViewModels;
 using System;
-using QuadaRen.Setup;
 using Avalonia;
 using Avalonia.Animation;
 using Avalonia.Media;
@@ -13,7 +12,6 @@ using Avalonia.Threading;
 using NCalc.Helpers;
 using QuadaRen.Functions;
 using QuadaRen.Translations;
-using QuadaRen.Functions.Random;
 using ExtendedNumerics;
 using NCalc;
 using System.Linq;
@@ -771,7 +769,7 @@ public partial class HomeView : UserControl, IToastService
 						}
 
 						// it is important that this call goes after trim otherwise it does not work when text has been pasted previously, causing bad move position
-						InsertTextToExpressionEdit("\n", autoEndBracket: false, selectResultText: false);
+						InsertTextToExpressionEdit("\n", wrapSelection: false, selectInserted: false);
 
 						_expressionTrimmed = true;
 						_resultTrimmed = true;
@@ -824,7 +822,11 @@ public partial class HomeView : UserControl, IToastService
 		// auto-complete for "()" and other characters
 
 		if (e.Text == "(" || e.Text == "\"" || e.Text == "'" || e.Text == "`" || e.Text == "[" || e.Text == "{" || e.Text == "#")
-			InsertTextToExpressionEdit(e.Text, autoEndBracket: true, selectResultText: false);
+		{
+			InsertTextToExpressionEdit(e.Text, wrapSelection: true, selectInserted: false);
+			// The text box must not insert the typed character a second time.
+			e.Handled = true;
+		}
 
 		// These characters are auto-paired. Any typed text also counts as editing, which keeps or
 		// drops the shown result according to the options.

@@ -10,15 +10,128 @@ using System;
 using QuadaRen.Services;
 using System.Globalization;
 using QuadaRen.Translations;
-using QuadaRen.Common;
 using MsBox.Avalonia.Enums;
 using System.Threading.Tasks;
 using QuadaRen.Translations.Extensions;
+using Avalonia.Data;
+using Avalonia.Media;
+using CommunityToolkit.Mvvm.Messaging;
+using QuadaRen.Models;
 
 namespace QuadaRen.Views;
 
 public partial class HomeView : UserControl, IToastService
 {
+	#region Construction
+	// No fragment of the first commit held the constructor, Instance, these fields or DisplayToast.
+	private readonly NavigationService? _nav;
+	private bool _updatingText;
+	// True while the edit holds no appended " = result" that typing could trim.
+	private bool _expressionTrimmed = true;
+	private bool _resultTrimmed = true;
+	private string? _lastAssignedResult;
+	private bool _enterKeyPressed;
+	private bool _manualKeyboardDisplay;
+	private HistoryItem? _historyItemToEdit;
+	private bool _optionsApplied;
+	private IDisposable? _toastTimer;
+
+	/// <summary>
+	/// The view created last (MainWindow focuses and clears its editor).
+	/// </summary>
+	public static HomeView? Instance { get; private set; }
+
+	public HomeView() : this(null, null)
+	{
+	}
+
+	public HomeView(NavigationService? nav, HomeViewModel? viewModel)
+	{
+		Instance = this;
+		_nav = nav;
+		InitializeComponent();
+		// The key handlers tell the preview (tunnel) pass from the bubble pass, which XAML attributes cannot register.
+		ExpressionEdit.AddHandler(KeyDownEvent, ExpressionEdit_KeyDown, RoutingStrategies.Tunnel | RoutingStrategies.Bubble, true);
+		ExpressionEdit.AddHandler(KeyUpEvent, ExpressionEdit_KeyUp, RoutingStrategies.Bubble, true);
+		ExpressionEdit.AddHandler(TextInputEvent, ExpressionEdit_TextInput, RoutingStrategies.Tunnel);
+		ExpressionEdit.PropertyChanged += ExpressionEdit_PropertyChanged;
+		MemorySideListBox.ItemsPanel = MemorySideItemsPanel;
+		MemorySideListBox.ItemTemplate = MemorySideItemTemplate;
+		MemoryListBox.ItemsPanel = MemoryItemsPanel;
+		MemoryListBox.ItemTemplate = MemoryItemTemplate;
+		HistorySideListBox.ItemsPanel = HistorySideItemsPanel;
+		HistorySideListBox.ItemTemplate = HistorySideItemTemplate;
+		HistoryListBox.ItemsPanel = HistoryItemsPanel;
+		HistoryListBox.ItemTemplate = HistoryItemTemplate;
+		FunctionListBox.ItemsPanel = FunctionItemsPanel;
+		FunctionListBox.ItemTemplate = FunctionItemTemplate;
+
+		HomeViewModel vm = viewModel ?? HomeViewModel.Instance ?? new HomeViewModel();
+		DataContext = vm;
+		MemorySideListBox.ItemsSource = MemoryListBox.ItemsSource = vm.MemoryItems;
+		HistorySideListBox.ItemsSource = HistoryListBox.ItemsSource = vm.HistoryItems;
+		MemoryPanel.IsVisible = vm.MemorySidePanelVisible;
+		HistoryPanel.IsVisible = vm.HistorySidePanelVisible;
+		RotateTransform memoryArrow = new(), historyArrow = new();
+		memoryArrow.Bind(RotateTransform.AngleProperty, new Binding(nameof(HomeViewModel.MemorySidePanelVisible)) { Source = vm, Converter = ExpandButtonAngle });
+		historyArrow.Bind(RotateTransform.AngleProperty, new Binding(nameof(HomeViewModel.HistorySidePanelVisible)) { Source = vm, Converter = ExpandButtonAngle });
+		MemoryExpandArrow.RenderTransform = memoryArrow;
+		HistoryExpandArrow.RenderTransform = historyArrow;
+		PopulateMemoryMenus(vm);
+		// The function table is filled once per process; a later view only lists it.
+		if (BuiltInFunctions.Definitions.Count == 0)
+			PopulateFunctionDescriptions();
+		else
+		{
+			vm.RebuildVisibleFunctionsList(true);
+			FunctionListBox.ItemsSource = AppOptions.Instance.FunctionListVisible ? vm.VisibleFunctionDescriptions : null;
+		}
+		Dispatcher.UIThread.Post(async () =>
+		{
+			try
+			{
+				await vm.LoadHistoryAsync();
+				await vm.LoadCustomFunctionsAsync();
+			}
+			catch (Exception exception)
+			{
+				App.ShowDebugError(exception);
+			}
+		});
+
+		Loaded += (_, _) =>
+		{
+			WeakReferenceMessenger.Default.Register<HomeView, SettingsRequestedMessage>(this, (view, m) => _ = view.ShowOptionsAsync());
+			WeakReferenceMessenger.Default.Register<HomeView, AboutRequestedMessage>(this, (view, m) => _ = view.ShowAboutAsync());
+			WeakReferenceMessenger.Default.Register<HomeView, CustomFunctionsRequestedMessage>(this, (view, m) => _ = view.ShowCustomFunctionsAsync());
+			WeakReferenceMessenger.Default.Register<HomeView, VersionUpdateMessage>(this, (view, m) => _ = view.ShowVersionUpdateAsync(m.NewVersion, m.HistoryText));
+			WeakReferenceMessenger.Default.Register<HomeView, SideMenuCloseMessage>(this, (view, _) =>
+			{
+				if (view.DataContext is HomeViewModel model)
+					model.SideMenuShown = false;
+			});
+			// The saved layout, language and panel settings are applied once the view is in its window.
+			if (!_optionsApplied)
+			{
+				_optionsApplied = true;
+				UpdateAfterOptionsChange();
+			}
+		};
+		Unloaded += (_, _) => WeakReferenceMessenger.Default.UnregisterAll(this);
+	}
+
+	/// <summary>
+	/// Shows a short notice ("copied to clipboard") over the view for two seconds.
+	/// </summary>
+	public void DisplayToast(string message)
+	{
+		ToastText.Text = message;
+		ToastBorder.IsVisible = true;
+		_toastTimer?.Dispose();
+		_toastTimer = DispatcherTimer.RunOnce(() => ToastBorder.IsVisible = false, TimeSpan.FromSeconds(2));
+	}
+	#endregion
+
 	#region Events from ViewModel
 	/// <summary>
 	/// Handles text insertion requested from the view model (typically for function insertion).

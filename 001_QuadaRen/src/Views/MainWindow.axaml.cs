@@ -1,5 +1,4 @@
 using QuadaRen.Translations;
-using QuadaRen.Plugins;
 using QuadaRen.ViewModels;
 using Avalonia;
 using Avalonia.Controls;
@@ -75,7 +74,7 @@ public partial class MainWindow : Window
 
         // The observable emits the current state at subscription, so OnWindowStateChanged runs
         // once during construction. App.IsLoading gates the save in that call.
-        GetObservable(WindowStateProperty).Subscribe(OnWindowStateChanged);
+        this.GetObservable(WindowStateProperty).Subscribe(OnWindowStateChanged);
     }
 
     #endregion
@@ -123,7 +122,7 @@ public partial class MainWindow : Window
         if (_lastState == WindowState.Minimized &&
             (newState == WindowState.Normal || newState == WindowState.Maximized))
         {
-            if (AppOptions.Instance.TaskbarOrTray != TaskbarBehavior.AlwaysInBoth)
+            if (AppOptions.Instance.TaskbarOrTray != TaskbarBehavior.AlwaysInTaskbar)
             {
                 // The tray icon is never shown here on macOS, even with AlwaysInTray.
                 var showTrayIcon = !Utils.IsMacOS && AppOptions.Instance.TaskbarOrTray == TaskbarBehavior.AlwaysInTray;
@@ -139,7 +138,7 @@ public partial class MainWindow : Window
             }
         }
         else if (newState == WindowState.Minimized &&
-            AppOptions.Instance.TaskbarOrTray != TaskbarBehavior.AlwaysInBoth)
+            AppOptions.Instance.TaskbarOrTray != TaskbarBehavior.AlwaysInTaskbar)
         {
             // Use the next messaging cycle to avoid 'IVisual instance is not in a valid state to show: NeedsEnqueueDraw' exception.
             Dispatcher.UIThread.Post(() =>
@@ -244,7 +243,7 @@ public partial class MainWindow : Window
             // Use the next messaging cycle to avoid 'IVisual instance is not in a valid state to show: NeedsEnqueueDraw' exception.
             Dispatcher.UIThread.Post(() =>
             {
-                if (AppOptions.Instance.TaskbarOrTray == TaskbarBehavior.AlwaysInBoth)
+                if (AppOptions.Instance.TaskbarOrTray == TaskbarBehavior.AlwaysInTaskbar)
                 {
                     ShowInTaskbar = true;
                     WindowState = WindowState.Minimized;

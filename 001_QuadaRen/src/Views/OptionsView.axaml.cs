@@ -1,6 +1,5 @@
 using System;
 using Avalonia.Controls;
-using QuadaRen.Controls;
 using Avalonia.Interactivity;
 using QuadaRen.ViewModels;
 using QuadaRen.Services;

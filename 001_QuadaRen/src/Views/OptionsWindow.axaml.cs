@@ -1,4 +1,3 @@
-using QuadaRen.Base.Localization;
 using QuadaRen.ViewModels;
 using Avalonia.Controls;
 using Avalonia.Media;

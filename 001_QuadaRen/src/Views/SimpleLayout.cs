@@ -10,8 +10,10 @@ using CommunityToolkit.Mvvm.Input;
 
 namespace QuadaRen.Views
 {
-    public class SimpleLayout : KeyLayoutBase
+    public partial class SimpleLayout : KeyLayoutBase
     {
+        // The Avalonia name generator now supplies these fields and InitializeComponent from SimpleLayout.axaml.
+#if SIMPLELAYOUT_HANDWRITTEN_FIELDS
         [GeneratedCode("Avalonia.Generators.NameGenerator.InitializeComponentCodeGenerator", "11.3.17.0")]
         internal CalcButton ButtonNum7;
         [GeneratedCode("Avalonia.Generators.NameGenerator.InitializeComponentCodeGenerator", "11.3.17.0")]
@@ -52,10 +54,12 @@ namespace QuadaRen.Views
         internal CalcButton ButtonPlus;
         [GeneratedCode("Avalonia.Generators.NameGenerator.InitializeComponentCodeGenerator", "11.3.17.0")]
         internal CalcButton ButtonParenClose;
+#endif
         public SimpleLayout()
         {
             InitializeComponent(true);
         }
+#if SIMPLELAYOUT_HANDWRITTEN_FIELDS
         [GeneratedCode("Avalonia.Generators.NameGenerator.InitializeComponentCodeGenerator", "11.3.17.0"), ExcludeFromCodeCoverage]
         public void InitializeComponent(bool loadXaml = true)
         {
@@ -85,5 +89,6 @@ namespace QuadaRen.Views
             ButtonPlus = scope?.Find<CalcButton>("ButtonPlus");
             ButtonParenClose = scope?.Find<CalcButton>("ButtonParenClose");
         }
+#endif
     }
 }

@@ -1,0 +1,192 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Threading;
+using Avalonia.Controls;
+using Avalonia.Headless;
+using Avalonia.Headless.XUnit;
+using Avalonia.Input;
+using Avalonia.Interactivity;
+using Avalonia.Input.Platform;
+using Avalonia.LogicalTree;
+using Avalonia.Threading;
+using QuadaRen.ViewModels;
+using QuadaRen.Views;
+using Xunit;
+
+namespace QuadaRen.Tests.Home;
+
+/// <summary>The calculator screen as App builds it (main window, navigation, HomeView, HomeViewModel), driven by keys and clicks.</summary>
+public class HomeViewTests
+{
+    private static (MainWindow Window, HomeView View, HomeViewModel Vm) Open(Action<AppOptions>? options = null)
+    {
+        string dir = Path.Combine(Path.GetTempPath(), "quadaren-home-" + Guid.NewGuid().ToString("N"));
+        Directory.CreateDirectory(dir);
+        App.SettingsPath = dir;
+        Utils.SetSettingsPath(dir);
+        AppOptions.Instance = new AppOptions { CheckForUpdates = false };
+        options?.Invoke(AppOptions.Instance);
+        CalculatorOptions.Instance.DegreeFormat = AngleFormat.Degrees;
+        CalcModel.Instance.ClearLastResult();
+        var window = App.CreateMainWindow();
+        window.Show();
+        Dispatcher.UIThread.RunJobs();
+        var view = (HomeView)window.ViewHost.Content!;
+        return (window, view, (HomeViewModel)view.DataContext!);
+    }
+
+    private static void WaitFor(Func<bool> done)
+    {
+        for (int i = 0; i < 200 && !done(); i++)
+        {
+            Dispatcher.UIThread.RunJobs();
+            Thread.Sleep(10);
+        }
+        Dispatcher.UIThread.RunJobs();
+    }
+
+    private static void Type(MainWindow window, HomeView view, string text)
+    {
+        view.ExpressionEdit.Focus();
+        window.KeyTextInput(text);
+        Dispatcher.UIThread.RunJobs();
+    }
+
+    private static void Enter(MainWindow window)
+    {
+        window.KeyPress(Key.Enter, RawInputModifiers.None, PhysicalKey.Enter, null);
+        window.KeyRelease(Key.Enter, RawInputModifiers.None, PhysicalKey.Enter, null);
+    }
+
+    private static void Click(Button button) => button.RaiseEvent(new RoutedEventArgs(Button.ClickEvent));
+
+    private static CalcButton KeyOf(HomeView view, string name) =>
+        view.KeypadHost.GetLogicalDescendants().OfType<CalcButton>().Single(b => b.Name == name);
+
+    [AvaloniaFact]
+    public void EnterEvaluatesIntoTheEditorAndTheResultBox()
+    {
+        var (window, view, _) = Open();
+        Type(window, view, "2+3");
+        Enter(window);
+        WaitFor(() => view.ExpressionEdit.Text == "2+3 = 5");
+        Assert.Equal("2+3 = 5", view.ExpressionEdit.Text);
+        Assert.Equal("5", view.ResultTextBox.Text);
+    }
+
+    [AvaloniaFact]
+    public void EqualsButtonEvaluatesAndDropsTrailingEqualSign()
+    {
+        var (window, view, _) = Open();
+        Type(window, view, "6*7=");
+        Click(view.CalculateButton);
+        WaitFor(() => view.ResultTextBox.Text == "42");
+        Assert.Equal("6*7 = 42", view.ExpressionEdit.Text);
+    }
+
+    [AvaloniaFact]
+    public void LiveResultShowsWhileTyping()
+    {
+        var (window, view, _) = Open(o => o.ShowIntermediateResult = true);
+        Type(window, view, "12*3");
+        WaitFor(() => view.ResultTextBox.Text == "36");
+        Assert.Equal("36", view.ResultTextBox.Text);
+        Assert.Equal("12*3", view.ExpressionEdit.Text);
+    }
+
+    [AvaloniaFact]
+    public void KeypadKeysAndInvertKeyInsertText()
+    {
+        var (window, view, vm) = Open();
+        vm.LayoutSelectedCommand.Execute("Scientific");
+        Dispatcher.UIThread.RunJobs();
+        var sin = KeyOf(view, "ButtonSINASIN");
+        Assert.Equal("Sin", sin.Content);
+        Click(sin);
+        Click(KeyOf(view, "ButtonNum3"));
+        Click(KeyOf(view, "ButtonNum0"));
+        Assert.Equal("Sin(30)", view.ExpressionEdit.Text);
+        vm.CurrentViewModel.ButtonsInverted = true;
+        Assert.Equal("Asin", sin.Content);
+        Assert.Equal("Asin", sin.Payload);
+    }
+
+    [AvaloniaFact]
+    public void LayoutSwitchShowsTheProgrammerKeypad()
+    {
+        var (_, view, vm) = Open();
+        vm.LayoutSelectedCommand.Execute("Programmer");
+        Dispatcher.UIThread.RunJobs();
+        Assert.IsType<ProgrammerLayout>(view.KeypadHost.GetLogicalDescendants().OfType<KeyLayoutBase>().Single());
+        Assert.Equal(".", KeyOf(view, "ButtonNumDecSep").Content);
+        Assert.True(vm.FormatsTabVisible);
+    }
+
+    [AvaloniaFact]
+    public void SineOfThirtyDegreesIsOneHalfAndRadiansRecalculate()
+    {
+        var (window, view, vm) = Open();
+        Type(window, view, "Sin(30)");
+        Enter(window);
+        WaitFor(() => view.ResultTextBox.Text == "0.5");
+        Assert.Equal("Sin(30) = 0.5", view.ExpressionEdit.Text);
+        vm.MenuItemAngleSelectedCommand.Execute("Radians");
+        WaitFor(() => view.ResultTextBox.Text != "0.5");
+        Assert.StartsWith("-0.988", view.ResultTextBox.Text);
+    }
+
+    [AvaloniaFact]
+    public void FormatsPanelShowsMinusOneAsOneByte()
+    {
+        var (window, view, vm) = Open();
+        vm.FormatsSizeSelectedCommand.Execute("-1");
+        Type(window, view, "-1");
+        Enter(window);
+        WaitFor(() => view.HexTextBox.Text == "FF");
+        Assert.Equal("FF", view.HexTextBox.Text);
+        Assert.Equal("1111 1111", view.BinaryTextBox.Text);
+        Assert.Equal("377", view.OctalTextBox.Text);
+        Assert.Equal("-1", view.DecimalTextBox.Text);
+    }
+
+    [AvaloniaFact]
+    public void BackspaceRemovesTheResultAndClearEmptiesTheEditor()
+    {
+        var (window, view, _) = Open(o => o.BackspaceRemovesResult = true);
+        Type(window, view, "2+3");
+        Enter(window);
+        WaitFor(() => view.ExpressionEdit.Text == "2+3 = 5");
+        Click(view.BackspaceButton);
+        Assert.Equal("2+3", view.ExpressionEdit.Text);
+        Click(view.BackspaceButton);
+        Assert.Equal("2+", view.ExpressionEdit.Text);
+        Click(view.ClearButton);
+        Assert.Equal(string.Empty, view.ExpressionEdit.Text);
+        Assert.Equal(string.Empty, view.ResultTextBox.Text);
+    }
+
+    [AvaloniaFact]
+    public void TypedBracketGetsItsClosingPartnerOnce()
+    {
+        var (window, view, _) = Open(o => o.ClosePairSymbols = true);
+        Type(window, view, "(");
+        Assert.Equal("()", view.ExpressionEdit.Text);
+        Assert.Equal(1, view.ExpressionEdit.CaretIndex);
+    }
+
+    [AvaloniaFact]
+    public void AutoCopyPutsExpressionAndResultOnTheClipboard()
+    {
+        var (window, view, vm) = Open(o => o.AutoCopyEnabled = true);
+        vm.AutoCopyAllCommand.Execute(null);
+        Type(window, view, "2+2");
+        Enter(window);
+        WaitFor(() => view.ToastBorder.IsVisible);
+        string? text = null;
+        window.Clipboard!.GetTextAsync().ContinueWith(t => text = t.Result);
+        WaitFor(() => text is not null);
+        Assert.Equal("2+2 = 4", text);
+        Assert.True(view.ToastBorder.IsVisible);
+    }
+}

@@ -1,0 +1,66 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Threading.Tasks;
+using Avalonia.Headless.XUnit;
+using QuadaRen.Functions;
+using QuadaRen.ViewModels;
+using Xunit;
+
+namespace QuadaRen.Tests.Windows;
+
+// Issue 10: *.abcf files in the custom-functions folder are loaded at start (HomeViewModel.LoadCustomFunctionsAsync),
+// listed, described and callable; a broken file is logged with its line and column.
+public class CustomFunctionTests
+{
+    private const string Good =
+        "/// <summary>Adds the tax.</summary>\n" +
+        "/// <param name=\"x\">net price</param>\n" +
+        "/// <returns>gross price</returns>\n" +
+        "function gross(x; rate := 20) := x * (1 + rate / 100)\n";
+
+    private const string Broken = "\nfunction broken(x := ) := x\n";
+
+    [AvaloniaFact]
+    public async Task GoodFunctionsAreListedDescribedAndCallableAndABrokenFileIsLogged()
+    {
+        var dir = Path.Combine(Path.GetTempPath(), "quadaren-abcf-" + Guid.NewGuid().ToString("N"));
+        Directory.CreateDirectory(dir);
+        File.WriteAllText(Path.Combine(dir, "a.abcf"), Good);
+        File.WriteAllText(Path.Combine(dir, "b.abcf"), Broken);
+        try
+        {
+            AppOptions.Instance = new AppOptions { CustomFunctionsDir = dir };
+            CalcModel.Instance = new CalcModel();
+            var home = new HomeViewModel();
+            await home.LoadCustomFunctionsAsync();
+
+            var loader = CustomFunctionLoader.Instance!;
+            Assert.Equal((1, 1, 1), (loader.FunctionsLoaded, loader.TotalFiles, loader.ErrorsOccurred));
+            var error = loader.LoadingLog.Single(e => e.Line > 0);
+            Assert.Equal(2, error.Line);
+            Assert.True(error.Column > 0);
+            Assert.Contains("b.abcf", error.ToString());
+
+            var item = BuiltInFunctions.Definitions.OfType<CustomFunctionItem>().Single(f => f.Name == "gross");
+            var info = new FunctionInfoViewModel { Item = item };
+            Assert.Equal("Adds the tax.", info.FunctionDescription);
+            Assert.Equal(new[] { "result", "x", "rate" }, info.Parameters.Select(p => p.Name));
+            Assert.Equal("net price", info.Parameters[1].Description);
+            Assert.True(info.Parameters[2].Optional);
+
+            Assert.Equal(120m, Convert.ToDecimal(CalcModel.Instance.CalculateExpression("gross(100)")));
+            Assert.Equal(110m, Convert.ToDecimal(CalcModel.Instance.CalculateExpression("gross(100; 10)")));
+            Assert.ThrowsAny<Exception>(() => CalcModel.Instance.CalculateExpression("gross()"));
+
+            FunctionItem.FilterText = "gros";
+            Assert.True(item.IsVisibleInList);
+            Assert.False(new FunctionItem { Name = "sin" }.IsVisibleInList);
+        }
+        finally
+        {
+            FunctionItem.FilterText = string.Empty;
+            Directory.Delete(dir, true);
+        }
+    }
+}

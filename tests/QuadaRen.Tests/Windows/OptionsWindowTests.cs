@@ -1,0 +1,114 @@
+using System;
+using System.IO;
+using System.Threading.Tasks;
+using Avalonia.Controls;
+using Avalonia.Headless;
+using Avalonia.Headless.XUnit;
+using Avalonia.Input;
+using Avalonia.LogicalTree;
+using Avalonia.Threading;
+using System.Linq;
+using QuadaRen.Views;
+using Xunit;
+
+namespace QuadaRen.Tests.Windows;
+
+// Issue 11: the Options dialog loads every option, OK/Apply/Enter save them, Cancel keeps nothing.
+public class OptionsWindowTests
+{
+    private static OptionsWindow Open()
+    {
+        AppOptions.Instance = new AppOptions();
+        CalcModel.Instance = new CalcModel();
+        var wnd = new OptionsWindow();
+        wnd.Show();
+        return wnd;
+    }
+
+    [AvaloniaFact]
+    public async Task OkStoresTheControlsAndTheSettingsFileKeepsThem()
+    {
+        var wnd = Open();
+        Assert.False(wnd.AlwaysOnTopCheckbox.IsChecked);
+        wnd.AlwaysOnTopCheckbox.IsChecked = true;
+        wnd.ShowResultBoxCheckbox.IsChecked = false;
+        wnd.EditorLinesComboBox.SelectedIndex = 2;
+        wnd.UseTernaryLogicCheckbox.IsChecked = true;
+        wnd.OKButton.Command!.Execute(null);
+
+        Assert.False(wnd.IsVisible);
+        Assert.True(AppOptions.Instance.AlwaysOnTop);
+        Assert.False(AppOptions.Instance.ResultBoxVisible);
+        Assert.Equal(3, AppOptions.Instance.ExpressionEditLinesNumber);
+        Assert.True(CalculatorOptions.Instance.UseTernaryLogic);
+
+        var dir = Path.Combine(Path.GetTempPath(), "quadaren-options-" + Guid.NewGuid().ToString("N"));
+        Utils.SetSettingsPath(dir);
+        try
+        {
+            await App.SaveSettingsAsync();
+            AppOptions.Instance = new AppOptions();
+            CalcModel.Instance = new CalcModel();
+            App.LoadSettings();
+            Assert.True(AppOptions.Instance.AlwaysOnTop);
+            Assert.False(AppOptions.Instance.ResultBoxVisible);
+            Assert.Equal(3, AppOptions.Instance.ExpressionEditLinesNumber);
+            Assert.True(CalculatorOptions.Instance.UseTernaryLogic);
+        }
+        finally
+        {
+            Utils.SetSettingsPath(string.Empty);
+            Directory.Delete(dir, true);
+        }
+    }
+
+    [AvaloniaFact]
+    public void CancelKeepsNothing()
+    {
+        var wnd = Open();
+        wnd.AlwaysOnTopCheckbox.IsChecked = true;
+        wnd.TrackHistoryCheckbox.IsChecked = false;
+        wnd.CancelButton.Command!.Execute(null);
+
+        Assert.False(wnd.IsVisible);
+        Assert.False(AppOptions.Instance.AlwaysOnTop);
+        Assert.True(AppOptions.Instance.TrackHistory);
+    }
+
+    [AvaloniaFact]
+    public void ApplyStoresAndRaisesOptionsAppliedWithTheDialogOpen()
+    {
+        var wnd = Open();
+        int applied = 0;
+        wnd.OptionsApplied += (_, _) => applied++;
+        wnd.MinimizeOnCloseCheckbox.IsChecked = true;
+        wnd.ApplyButton.RaiseEvent(new Avalonia.Interactivity.RoutedEventArgs(Button.ClickEvent));
+
+        Assert.Equal(1, applied);
+        Assert.True(AppOptions.Instance.MinimizeOnClose);
+        Assert.True(wnd.IsVisible);
+        wnd.Close();
+    }
+
+    [AvaloniaFact]
+    public void EnterSavesWhatWasTypedAndACustomDecimalSeparatorIsUsed()
+    {
+        var wnd = Open();
+        wnd.DecimalSeparatorComboBox.SelectedIndex = 2;
+        wnd.NumGroupSeparatorComboBox.SelectedIndex = 2;
+        Assert.True(wnd.CustomDecimalSeparatorEdit.IsEnabled);
+        wnd.CustomDecimalSeparatorEdit.Text = string.Empty;
+        // The separators are on the Calculation tab; the user types there and presses Enter.
+        wnd.GetLogicalDescendants().OfType<TabControl>().Single().SelectedIndex = 2;
+        Dispatcher.UIThread.RunJobs();
+        Assert.True(wnd.CustomDecimalSeparatorEdit.Focus());
+        wnd.KeyTextInput(",");
+        wnd.KeyPress(Key.Enter, RawInputModifiers.None, PhysicalKey.Enter, null);
+        wnd.KeyRelease(Key.Enter, RawInputModifiers.None, PhysicalKey.Enter, null);
+
+        Assert.False(wnd.IsVisible);
+        Assert.Equal(NCalc.AdvancedExpressionOptions.SeparatorType.Custom, CalculatorOptions.Instance.DecimalSeparator);
+        Assert.Equal(",", CalculatorOptions.Instance.CustomDecimalSeparator);
+        Assert.Equal(3m, Convert.ToDecimal(CalcModel.Instance.CalculateExpression("1,5*2")));
+    }
+}
