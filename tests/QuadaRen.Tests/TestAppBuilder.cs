@@ -1,6 +1,7 @@
 using Avalonia;
 using Avalonia.Headless;
 
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
 [assembly: Avalonia.Headless.AvaloniaTestApplication(typeof(QuadaRen.Tests.TestAppBuilder))]
 
 namespace QuadaRen.Tests;
@@ -9,5 +10,6 @@ namespace QuadaRen.Tests;
 public static class TestAppBuilder
 {
     public static AppBuilder BuildAvaloniaApp() => AppBuilder.Configure<App>()
-        .UseHeadless(new AvaloniaHeadlessPlatformOptions());
+        .UseSkia()
+        .UseHeadless(new AvaloniaHeadlessPlatformOptions { UseHeadlessDrawing = false });
 }
