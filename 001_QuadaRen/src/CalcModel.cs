@@ -341,7 +341,9 @@ public partial class CalcModel : ObservableObject
    {
       ArgumentNullException.ThrowIfNull(functionItem.FunctionExpression, "functionItem.FunctionExpression");
 
-      int parameterCount = functionItem.Parameters.Count;
+      // CustomFunctionLoader puts a "result" row (the returns note) before the parameters.
+      int resultRow = functionItem.Parameters.Count > 0 && functionItem.Parameters[0].Name == "result" ? 1 : 0;
+      int parameterCount = functionItem.Parameters.Count - resultRow;
       int mandatoryCount = functionItem.MandatoryParamCount;
       Expression[] functionParameters = args.Parameters;
       // Example: with 3 parameters of which 1 is mandatory, calls with 1 to 3 arguments pass. The
@@ -372,7 +374,7 @@ public partial class CalcModel : ObservableObject
       // Arguments are evaluated eagerly, left to right, before the body runs.
       for (int i = 0; i < functionParameters.Length; i++)
       {
-         varList[functionItem.Parameters[i].Name] = functionParameters[i].Evaluate();
+         varList[functionItem.Parameters[i + resultRow].Name] = functionParameters[i].Evaluate();
       }
 
       // Only trailing parameters that the call omitted get defaults. A ValueExpression default is
@@ -380,9 +382,9 @@ public partial class CalcModel : ObservableObject
       // object is stored unchanged.
       if (mandatoryCount < parameterCount)
       {
-         for (int i = functionParameters.Length; i < functionItem.Parameters.Count; i++)
+         for (int i = functionParameters.Length; i < parameterCount; i++)
          {
-            object? defaultValue = functionItem.Parameters[i].DefaultValue;
+            object? defaultValue = functionItem.Parameters[i + resultRow].DefaultValue;
             if (defaultValue is ValueExpression defaultValueExpression)
             {
                defaultValue = defaultValueExpression.Value;
@@ -423,7 +425,7 @@ public partial class CalcModel : ObservableObject
             {
                defaultValue = new EvaluationVisitor(exp2).Visit(defaultExpressionGroup);
             }
-            varList[functionItem.Parameters[i].Name] = defaultValue;
+            varList[functionItem.Parameters[i + resultRow].Name] = defaultValue;
          }
       }         
 

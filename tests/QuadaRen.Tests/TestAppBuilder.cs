@@ -9,7 +9,12 @@ namespace QuadaRen.Tests;
 /// <summary>Runs the views headless on the program's own App.</summary>
 public static class TestAppBuilder
 {
-    public static AppBuilder BuildAvaloniaApp() => AppBuilder.Configure<App>()
+    public static AppBuilder BuildAvaloniaApp()
+    {
+        // Tests never read or write the user's own settings.
+        App.SettingsPath = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "quadaren-tests-" + System.Environment.ProcessId);
+        return AppBuilder.Configure<App>()
         .UseSkia()
         .UseHeadless(new AvaloniaHeadlessPlatformOptions { UseHeadlessDrawing = false });
+    }
 }

@@ -75,6 +75,8 @@ namespace QuadaRen.ViewModels {
         [NotifyPropertyChangedFor(nameof(LayoutIsProgrammer))]
         [NotifyPropertyChangedFor(nameof(LayoutIsScientific))]
         [NotifyPropertyChangedFor(nameof(LayoutIsStatistics))]
+        [NotifyPropertyChangedFor(nameof(FormatsTabVisible))]
+        [NotifyPropertyChangedFor(nameof(PanelTabsVisible))]
         private     KeypadViewModelBase             _currentViewModel;
         private     bool                            _licenseChecked;
         private     int                             _licenseCheckCtr;

@@ -17,19 +17,27 @@ using Xunit;
 namespace QuadaRen.Tests.Home;
 
 /// <summary>The calculator screen as App builds it (main window, navigation, HomeView, HomeViewModel), driven by keys and clicks.</summary>
-public class HomeViewTests
+public class HomeViewTests : IDisposable
 {
-    private static (MainWindow Window, HomeView View, HomeViewModel Vm) Open(Action<AppOptions>? options = null)
+    /// <summary>Settings and history of these tests go to a temporary folder, dropped afterwards.</summary>
+    public void Dispose()
+    {
+        _window?.Close();
+        Utils.SetSettingsPath(App.SettingsPath);
+    }
+
+    private MainWindow? _window;
+
+    private (MainWindow Window, HomeView View, HomeViewModel Vm) Open(Action<AppOptions>? options = null)
     {
         string dir = Path.Combine(Path.GetTempPath(), "quadaren-home-" + Guid.NewGuid().ToString("N"));
         Directory.CreateDirectory(dir);
-        App.SettingsPath = dir;
         Utils.SetSettingsPath(dir);
         AppOptions.Instance = new AppOptions { CheckForUpdates = false };
         options?.Invoke(AppOptions.Instance);
         CalculatorOptions.Instance.DegreeFormat = AngleFormat.Degrees;
         CalcModel.Instance.ClearLastResult();
-        var window = App.CreateMainWindow();
+        var window = _window = App.CreateMainWindow();
         window.Show();
         Dispatcher.UIThread.RunJobs();
         var view = (HomeView)window.ViewHost.Content!;
@@ -61,6 +69,9 @@ public class HomeViewTests
 
     private static void Click(Button button) => button.RaiseEvent(new RoutedEventArgs(Button.ClickEvent));
 
+    /// <summary>Runs the key's bound command with its bound parameter, as a click does.</summary>
+    private static void Press(CalcButton key) => key.Command!.Execute(key.CommandParameter);
+
     private static CalcButton KeyOf(HomeView view, string name) =>
         view.KeypadHost.GetLogicalDescendants().OfType<CalcButton>().Single(b => b.Name == name);
 
@@ -81,14 +92,16 @@ public class HomeViewTests
         var (window, view, _) = Open();
         Type(window, view, "6*7=");
         Click(view.CalculateButton);
-        WaitFor(() => view.ResultTextBox.Text == "42");
+        WaitFor(() => view.ExpressionEdit.Text == "6*7 = 42");
         Assert.Equal("6*7 = 42", view.ExpressionEdit.Text);
+        Assert.Equal("42", view.ResultTextBox.Text);
     }
 
     [AvaloniaFact]
     public void LiveResultShowsWhileTyping()
     {
         var (window, view, _) = Open(o => o.ShowIntermediateResult = true);
+        Assert.Equal(string.Empty, view.ResultTextBox.Text ?? string.Empty);
         Type(window, view, "12*3");
         WaitFor(() => view.ResultTextBox.Text == "36");
         Assert.Equal("36", view.ResultTextBox.Text);
@@ -103,9 +116,9 @@ public class HomeViewTests
         Dispatcher.UIThread.RunJobs();
         var sin = KeyOf(view, "ButtonSINASIN");
         Assert.Equal("Sin", sin.Content);
-        Click(sin);
-        Click(KeyOf(view, "ButtonNum3"));
-        Click(KeyOf(view, "ButtonNum0"));
+        Press(sin);
+        Press(KeyOf(view, "ButtonNum3"));
+        Press(KeyOf(view, "ButtonNum0"));
         Assert.Equal("Sin(30)", view.ExpressionEdit.Text);
         vm.CurrentViewModel.ButtonsInverted = true;
         Assert.Equal("Asin", sin.Content);
@@ -129,8 +142,9 @@ public class HomeViewTests
         var (window, view, vm) = Open();
         Type(window, view, "Sin(30)");
         Enter(window);
-        WaitFor(() => view.ResultTextBox.Text == "0.5");
+        WaitFor(() => view.ExpressionEdit.Text == "Sin(30) = 0.5");
         Assert.Equal("Sin(30) = 0.5", view.ExpressionEdit.Text);
+        Assert.Equal("0.5", view.ResultTextBox.Text);
         vm.MenuItemAngleSelectedCommand.Execute("Radians");
         WaitFor(() => view.ResultTextBox.Text != "0.5");
         Assert.StartsWith("-0.988", view.ResultTextBox.Text);
@@ -143,7 +157,7 @@ public class HomeViewTests
         vm.FormatsSizeSelectedCommand.Execute("-1");
         Type(window, view, "-1");
         Enter(window);
-        WaitFor(() => view.HexTextBox.Text == "FF");
+        WaitFor(() => view.ExpressionEdit.Text == "-1 = -1");
         Assert.Equal("FF", view.HexTextBox.Text);
         Assert.Equal("1111 1111", view.BinaryTextBox.Text);
         Assert.Equal("377", view.OctalTextBox.Text);

@@ -25,7 +25,7 @@ public class SettingsTests
         finally
         {
             (AppOptions.Instance, CalculatorOptions.Instance, App.SettingsPath) = (app, calc, path);
-            Utils.SetSettingsPath("");
+            Utils.SetSettingsPath(path);
             if (Directory.Exists(dir))
                 Directory.Delete(dir, true);
         }

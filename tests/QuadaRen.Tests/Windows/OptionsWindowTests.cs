@@ -22,6 +22,7 @@ public class OptionsWindowTests
         CalcModel.Instance = new CalcModel();
         var wnd = new OptionsWindow();
         wnd.Show();
+        wnd.Activate();
         return wnd;
     }
 
@@ -42,24 +43,15 @@ public class OptionsWindowTests
         Assert.Equal(3, AppOptions.Instance.ExpressionEditLinesNumber);
         Assert.True(CalculatorOptions.Instance.UseTernaryLogic);
 
-        var dir = Path.Combine(Path.GetTempPath(), "quadaren-options-" + Guid.NewGuid().ToString("N"));
-        Utils.SetSettingsPath(dir);
-        try
-        {
-            await App.SaveSettingsAsync();
-            AppOptions.Instance = new AppOptions();
-            CalcModel.Instance = new CalcModel();
-            App.LoadSettings();
-            Assert.True(AppOptions.Instance.AlwaysOnTop);
-            Assert.False(AppOptions.Instance.ResultBoxVisible);
-            Assert.Equal(3, AppOptions.Instance.ExpressionEditLinesNumber);
-            Assert.True(CalculatorOptions.Instance.UseTernaryLogic);
-        }
-        finally
-        {
-            Utils.SetSettingsPath(string.Empty);
-            Directory.Delete(dir, true);
-        }
+        // The tests' own settings folder (TestAppBuilder) stands for the user's.
+        await App.SaveSettingsAsync();
+        AppOptions.Instance = new AppOptions();
+        CalcModel.Instance = new CalcModel();
+        App.LoadSettings();
+        Assert.True(AppOptions.Instance.AlwaysOnTop);
+        Assert.False(AppOptions.Instance.ResultBoxVisible);
+        Assert.Equal(3, AppOptions.Instance.ExpressionEditLinesNumber);
+        Assert.True(CalculatorOptions.Instance.UseTernaryLogic);
     }
 
     [AvaloniaFact]
