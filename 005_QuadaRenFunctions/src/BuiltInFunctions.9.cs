@@ -182,7 +182,7 @@ public partial class BuiltInFunctions
         }
 
         // The root is computed to MaxFractionalLength fractional digits and then reduced.
-        var result = BigDecimal.NthRoot(radicand, degree, MaxFractionalLength);
+        var result = radicand < 0 ? -BigDecimal.NthRoot(-radicand, degree, MaxFractionalLength) : BigDecimal.NthRoot(radicand, degree, MaxFractionalLength);
 
         return MathHelper.ReduceBigDecimal(result, null, false, options);
     }

@@ -138,7 +138,7 @@ namespace QuadaRen.ViewModels {
             get => AppOptions.MemoryVisible && AppOptions.MemorySidePanelVisible && SidePanelsVisible;
             set {
                 if (value != AppOptions.MemorySidePanelVisible) {
-                    var oldShown = AppOptions.MemoryVisible && _memorySidePanelVisible;
+                    var oldShown = AppOptions.MemoryVisible && AppOptions.MemorySidePanelVisible;
                     // The backing field is set to the old option first. Because value differs from
                     // the old option, SetProperty always sees a change and always raises the
                     // notification.
@@ -165,7 +165,7 @@ namespace QuadaRen.ViewModels {
             get => AppOptions.HistoryVisible && AppOptions.HistorySidePanelVisible && SidePanelsVisible;
             set {
                 if (value != AppOptions.HistorySidePanelVisible) {
-                    var oldShown = AppOptions.HistoryVisible && _historySidePanelVisible;
+                    var oldShown = AppOptions.HistoryVisible && AppOptions.HistorySidePanelVisible;
                     // Same order as the memory panel setter. Loading the old option into the field
                     // makes SetProperty always notify.
                     _historySidePanelVisible = AppOptions.HistorySidePanelVisible;

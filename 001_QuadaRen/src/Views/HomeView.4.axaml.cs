@@ -219,7 +219,7 @@ public partial class HomeView : UserControl, IToastService
 	{
 		ContentControl contentControl = e.Panel == SidePanel.Memory ? MemoryPanel : HistoryPanel;
 		// The width is read from the panel's current bounds before its visibility changes.
-		double width = contentControl.Bounds.Width;
+		double width = contentControl.Bounds.Width > 0 ? contentControl.Bounds.Width : contentControl.Width;
 		var main = App.Current?.ApplicationLifetime as Avalonia.Controls.ApplicationLifetimes.IClassicDesktopStyleApplicationLifetime;
 		if (main != null)
 		{

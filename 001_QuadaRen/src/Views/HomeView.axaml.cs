@@ -92,6 +92,7 @@ public partial class HomeView : UserControl, IToastService
 			{
 				await vm.LoadHistoryAsync();
 				await vm.LoadCustomFunctionsAsync();
+				FunctionListBox.ItemsSource = AppOptions.Instance.FunctionListVisible ? vm.VisibleFunctionDescriptions : null;
 			}
 			catch (Exception exception)
 			{
@@ -759,8 +760,21 @@ public partial class HomeView : UserControl, IToastService
 	/// <summary>
 	/// Updates values affected by changing custom functions in settings.
 	/// </summary>
-	public void UpdateAfterCustomFunctionsChange()
+	public async void UpdateAfterCustomFunctionsChange()
 	{
+		// The dialog stored the folder: reload from it, relist, and keep the folder in the settings.
+		if (DataContext is not HomeViewModel vm)
+			return;
+		try
+		{
+			await vm.LoadCustomFunctionsAsync();
+			FunctionListBox.ItemsSource = AppOptions.Instance.FunctionListVisible ? vm.VisibleFunctionDescriptions : null;
+			await App.SaveSettingsAsync();
+		}
+		catch (Exception exception)
+		{
+			App.ShowDebugError(exception);
+		}
 	}
 
 	/// <summary>

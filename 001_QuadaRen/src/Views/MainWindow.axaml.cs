@@ -112,6 +112,19 @@ public partial class MainWindow : Window
         mainMenu.Items.Add(itemCalculator);
         mainMenu.Items.Add(itemHelp);
         NativeMenu.SetMenu(this, mainMenu);
+
+        // The application menu: Program turns off Avalonia's default items (About, Hide, Quit ...).
+        Translations.Strings.caption_menu_hide_name.CachePlaceholderValue("name", Utils.AppTitle);
+        Translations.Strings.caption_menu_quit_name.CachePlaceholderValue("name", Utils.AppTitle);
+        var appMenu = new NativeMenu();
+        appMenu.Items.Add(new NativeMenuItem { Header = Translations.Strings.caption_menu_about_name, Command = mainViewModel.AboutCommand });
+        appMenu.Items.Add(new NativeMenuItemSeparator());
+        appMenu.Items.Add(new NativeMenuItem { Header = Translations.Strings.caption_menu_hide_name, Command = mainViewModel.MacOSHideCommand });
+        appMenu.Items.Add(new NativeMenuItem { Header = Translations.Strings.caption_menu_hide_others, Command = mainViewModel.MacOSHideOthersCommand });
+        appMenu.Items.Add(new NativeMenuItem { Header = Translations.Strings.caption_menu_show_all, Command = mainViewModel.MacOSShowAllCommand });
+        appMenu.Items.Add(new NativeMenuItemSeparator());
+        appMenu.Items.Add(new NativeMenuItem { Header = Translations.Strings.caption_menu_quit_name, Command = mainViewModel.ExitApplicationCommand });
+        NativeMenu.SetMenu(Application.Current!, appMenu);
     }
 
     private async void OnWindowStateChanged(WindowState newState)

@@ -41,6 +41,16 @@ public class CalcModelEngineTests
     }
 
     [Fact]
+    public void PercentInArgumentListsAndOddRootOfNegative()
+    {
+        var model = new CalcModel();
+        Assert.Equal(model.CalculateExpression("NPV(0.1; 100; 100)"), model.CalculateExpression("NPV(10%; 100; 100)"));
+        Assert.Equal("#7FFF0000", model.CalculateExpression("RGBA(255; 0; 0; 50%)"));
+        Assert.Equal("#7FFF0000", model.CalculateExpression("Alpha(\"red\"; 50%)"));
+        Assert.Equal(-2, Convert.ToInt32(model.CalculateExpression("Nroot(-8; 3)")));
+    }
+
+    [Fact]
     public void CommaDecimalSeparator()
     {
         var model = new CalcModel();
