@@ -1729,6 +1729,9 @@ namespace QuadaRen.ViewModels {
                     SelectedLayout.Statistics => KeypadStatistics,
                     _                         => KeypadSimple,
                 };
+                // A panel whose tab the new layout hides (Formats, or all tabs) gives way to the keypad.
+                if (!PanelTabsVisible || (!FormatsTabVisible && SelectedTabIndex == TabIndexFormats))
+                    SelectedTabIndex = TabIndexKeypad;
                 // Raised by string name, so a rename of that property is not caught at compile
                 // time.
                 OnPropertyChanged("NumberDecimalSeparator");

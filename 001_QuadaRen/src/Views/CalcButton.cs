@@ -2,9 +2,7 @@
 // no file of the first commit defines it. Written from its callers.
 using System;
 using System.ComponentModel;
-using Avalonia;
 using Avalonia.Controls;
-using Avalonia.Layout;
 using QuadaRen.ViewModels;
 
 namespace QuadaRen.Views;
@@ -25,16 +23,6 @@ public class CalcButton : Button
     public string? Payload => _keypad is { ButtonsInverted: true } && InvertedPayload is not null ? InvertedPayload : MainPayload;
 
     protected override Type StyleKeyOverride => typeof(Button);
-
-    public CalcButton()
-    {
-        // Keys fill their keypad grid cell.
-        HorizontalAlignment = HorizontalAlignment.Stretch;
-        VerticalAlignment = VerticalAlignment.Stretch;
-        HorizontalContentAlignment = HorizontalAlignment.Center;
-        VerticalContentAlignment = VerticalAlignment.Center;
-        Margin = new Thickness(2);
-    }
 
     protected override void OnInitialized()
     {

@@ -35,6 +35,7 @@ public class UpdateCheckTests
             ctx.Response.Close();
         });
 
+        var saved = AppOptions.Instance;
         AppOptions.Instance = new AppOptions { UpdateCheckUrl = $"http://127.0.0.1:{port}/changes.txt", SkipNotificationVersion = skip };
         VersionUpdateMessage? notice = null;
         var recipient = new object();
@@ -49,6 +50,7 @@ public class UpdateCheckTests
         finally
         {
             WeakReferenceMessenger.Default.UnregisterAll(recipient);
+            AppOptions.Instance = saved;
         }
     }
 
@@ -97,6 +99,7 @@ public class UpdateCheckTests
     [AvaloniaFact]
     public void TheSkipBoxOfTheNewVersionWindowIsRemembered()
     {
+        var saved = AppOptions.Instance;
         AppOptions.Instance = new AppOptions();
         var wnd = new QuadaRen.Views.VersionUpdateWindow("99.0.0", "- Faster sums.");
         wnd.Show();
@@ -104,5 +107,6 @@ public class UpdateCheckTests
         wnd.SkipCheckBox.IsChecked = true;
         wnd.CancelButton.Command!.Execute(null);
         Assert.Equal("99.0.0", AppOptions.Instance.SkipNotificationVersion);
+        AppOptions.Instance = saved;
     }
 }
