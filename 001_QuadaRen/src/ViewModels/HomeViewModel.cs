@@ -1578,6 +1578,10 @@ namespace QuadaRen.ViewModels {
             OnPropertyChanged(nameof(AutoCopyResultChecked));
             OnPropertyChanged(nameof(AutoCopyAllChecked));
             OnPropertyChanged(nameof(ButtonAutoCopyCaption));
+            // The language may have changed: texts computed from translations, and a new function list for HomeView to show.
+            OnPropertyChanged(nameof(LayoutSelectorText));
+            OnPropertyChanged(nameof(ButtonClearHint));
+            RebuildVisibleFunctionsList(true);
             OnPropertyChanged(nameof(HistoryItems));
             OnPropertyChanged(nameof(FunctionsTabVisible)); // Functions may not be visible under certain conditions
             OnPropertyChanged(nameof(FunctionsTabPanelVisible));

@@ -180,7 +180,8 @@ public partial class HomeView : UserControl, IToastService
 			_historyItemToEdit = e.Item;
 			vm.IsTextEditDialogVisible = true;
 			// this needed to set focus correctly
-			TextEditDialog.PromptDialogTextBox.Focus();
+			// (posted: a menu that closes after its command gives the focus back to its button)
+			Dispatcher.UIThread.Post(() => TextEditDialog.PromptDialogTextBox.Focus(), DispatcherPriority.Background);
 		}
 	}
 

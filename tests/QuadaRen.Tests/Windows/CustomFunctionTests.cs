@@ -2,9 +2,16 @@ using System;
 using System.IO;
 using System.Linq;
 using System.Threading.Tasks;
+using Avalonia;
+using Avalonia.Controls;
+using Avalonia.Headless;
 using Avalonia.Headless.XUnit;
+using Avalonia.Input;
+using Avalonia.Threading;
+using Avalonia.VisualTree;
 using QuadaRen.Functions;
 using QuadaRen.ViewModels;
+using QuadaRen.Views;
 using Xunit;
 
 namespace QuadaRen.Tests.Windows;
@@ -51,7 +58,7 @@ public class CustomFunctionTests
 
             Assert.Equal(120m, Convert.ToDecimal(CalcModel.Instance.CalculateExpression("gross(100)")));
             Assert.Equal(110m, Convert.ToDecimal(CalcModel.Instance.CalculateExpression("gross(100; 10)")));
-            Assert.ThrowsAny<Exception>(() => CalcModel.Instance.CalculateExpression("gross()"));
+            Assert.Contains("0 arguments but takes 1 to 2", Assert.ThrowsAny<Exception>(() => CalcModel.Instance.CalculateExpression("gross()")).Message);
 
             FunctionItem.FilterText = "gros";
             Assert.True(item.IsVisibleInList);
@@ -60,7 +67,54 @@ public class CustomFunctionTests
         finally
         {
             FunctionItem.FilterText = string.Empty;
+            AppOptions.Instance = new AppOptions();
+            CalcModel.Instance = new CalcModel();
             Directory.Delete(dir, true);
         }
+    }
+
+    // J34: on the Functions tab, search, then Insert wraps the editor's selection and Info opens the overlay (real clicks).
+    [AvaloniaFact]
+    public void FunctionsTabInsertWrapsTheSelectionAndInfoShowsTheParameters()
+    {
+        AppOptions.Instance = new AppOptions { CheckForUpdates = false, InsertFullFunction = false };
+        var window = App.CreateMainWindow();
+        try
+        {
+            window.Show();
+            var view = (HomeView)window.ViewHost.Content!;
+            var vm = (HomeViewModel)view.DataContext!;
+            vm.SelectedTabIndex = HomeViewModel.TabIndexFunctions;
+            view.FunctionSearchBox.Text = "round";
+            Dispatcher.UIThread.RunJobs();
+            Assert.All(vm.VisibleFunctionDescriptions, f => Assert.True(f.IsVisibleInList));
+            var round = view.FunctionListBox.GetVisualDescendants().OfType<FunctionListElement>().Single(e => ((FunctionItem)e.DataContext!).Name == "Round");
+
+            view.ExpressionEdit.Focus();
+            window.KeyTextInput("2.567");
+            view.ExpressionEdit.SelectAll();
+            Click(window, round.InsertButton);
+            Assert.Equal("Round(2.567)", view.ExpressionEdit.Text);
+
+            Click(window, round.InfoButton);
+            Assert.True(vm.IsFunctionInfoVisible);
+            var info = (FunctionInfoViewModel)view.FunctionInfoDialog.DataContext!;
+            Assert.Equal("Round", info.FunctionName);
+            Assert.Contains(info.Parameters, p => p.Name == "precision");
+        }
+        finally
+        {
+            window.Close();
+            FunctionItem.FilterText = string.Empty;
+            AppOptions.Instance = new AppOptions();
+        }
+    }
+
+    private static void Click(Window window, Control control)
+    {
+        var point = control.TranslatePoint(new Point(control.Bounds.Width / 2, control.Bounds.Height / 2), window)!.Value;
+        window.MouseDown(point, MouseButton.Left);
+        window.MouseUp(point, MouseButton.Left);
+        Dispatcher.UIThread.RunJobs();
     }
 }
