@@ -820,6 +820,10 @@ public partial class HomeView : UserControl, IToastService
 
 	private void ExpressionEdit_TextInput(object? sender, TextInputEventArgs e)
 	{
+		// A shifted key such as "*" passes the key filter of ExpressionEdit_KeyDown, so typed text drops the result here.
+		if (AppOptions.Instance.TypingRemovesResult && !_resultTrimmed)
+			TrimResultTextFromEdit(out _);
+
 		// auto-complete for "()" and other characters
 
 		if (e.Text == "(" || e.Text == "\"" || e.Text == "'" || e.Text == "`" || e.Text == "[" || e.Text == "{" || e.Text == "#")

@@ -203,4 +203,116 @@ public class HomeViewTests : IDisposable
         Assert.Equal("2+2 = 4", text);
         Assert.True(view.ToastBorder.IsVisible);
     }
+    [AvaloniaFact]
+    public void ErrorPutsTheCaretAtTheErrorAndShowsABox()
+    {
+        var (window, view, _) = Open(o => o.ClosePairSymbols = true);
+        Type(window, view, "(");
+        Type(window, view, "2+");
+        Assert.Equal("(2+)", view.ExpressionEdit.Text);
+        Enter(window);
+        WaitFor(() => window.OwnedWindows.Count > 0);
+        var box = window.OwnedWindows.OfType<MsBox.Avalonia.MsBoxWindow>().Single();
+        Assert.Equal(3, view.ExpressionEdit.CaretIndex);
+        Assert.Equal(string.Empty, view.ResultTextBox.Text);
+        box.Close();
+    }
+
+    [AvaloniaFact]
+    public void OutputFormatSwitchRewritesTheResult()
+    {
+        var (window, view, vm) = Open();
+        Type(window, view, "255");
+        Enter(window);
+        WaitFor(() => view.ExpressionEdit.Text == "255 = 255");
+        vm.MenuItemFormatSelectedCommand.Execute("Hex");
+        WaitFor(() => view.ResultTextBox.Text == "0xFF");
+        Assert.Equal("255 = 0xFF", view.ExpressionEdit.Text);
+        vm.MenuItemFormatSelectedCommand.Execute("Binary");
+        WaitFor(() => view.ResultTextBox.Text == "0b11111111");
+        Assert.Equal("0b11111111", view.ResultTextBox.Text);
+    }
+
+    [AvaloniaFact]
+    public void EnterAfterAResultKeepsOnlyTheResult()
+    {
+        var (window, view, _) = Open(o => o.EnterRemovesExpression = true);
+        Type(window, view, "2+3");
+        Enter(window);
+        WaitFor(() => view.ExpressionEdit.Text == "2+3 = 5");
+        Enter(window);
+        Assert.Equal("5", view.ExpressionEdit.Text);
+        Enter(window);
+        WaitFor(() => view.ExpressionEdit.Text == "5 = 5");
+        Assert.Equal("5 = 5", view.ExpressionEdit.Text);
+    }
+
+    [AvaloniaFact]
+    public void TypingAfterAResultReplacesTheResult()
+    {
+        var (window, view, _) = Open(o => o.TypingRemovesResult = true);
+        Type(window, view, "2+3");
+        Enter(window);
+        WaitFor(() => view.ExpressionEdit.Text == "2+3 = 5");
+        Type(window, view, "*2");
+        Assert.Equal("2+3*2", view.ExpressionEdit.Text);
+    }
+
+    [AvaloniaFact]
+    public void BracketWrapsTheSelection()
+    {
+        var (window, view, _) = Open(o => o.ClosePairSymbols = true);
+        Type(window, view, "1+2");
+        view.ExpressionEdit.SelectAll();
+        Type(window, view, "(");
+        Assert.Equal("(1+2)", view.ExpressionEdit.Text);
+    }
+
+    [AvaloniaFact]
+    public void PasteInsertsAndSelectsTheClipboardText()
+    {
+        var (window, view, _) = Open(o => o.SelectPastedText = true);
+        window.Clipboard!.SetTextAsync("7*6");
+        Dispatcher.UIThread.RunJobs();
+        Click(view.PasteButton);
+        WaitFor(() => view.ExpressionEdit.Text == "7*6");
+        Assert.Equal("7*6", view.ExpressionEdit.SelectedText);
+    }
+
+    [AvaloniaFact]
+    public void CopyMenuCopiesTheResultAndBecomesTheDefault()
+    {
+        var (window, view, vm) = Open(o => o.CopyAction = ResultAction.All);
+        Type(window, view, "2+3");
+        Enter(window);
+        WaitFor(() => view.ExpressionEdit.Text == "2+3 = 5");
+        var item = ((MenuFlyout)view.CopyButton.Flyout!).Items.OfType<MenuItem>().ElementAt(1);
+        item.RaiseEvent(new RoutedEventArgs(MenuItem.ClickEvent));
+        string? text = null;
+        window.Clipboard!.GetTextAsync().ContinueWith(t => text = t.Result);
+        WaitFor(() => text is not null);
+        Assert.Equal("5", text);
+        Assert.Equal(ResultAction.Result, AppOptions.Instance.CopyAction);
+        Assert.True(vm.CopyResultChecked);
+    }
+
+    [AvaloniaFact]
+    public void EscapeClearsTheEditor()
+    {
+        var (window, view, _) = Open(o => o.EscapeClearsInput = true);
+        Type(window, view, "1+1");
+        window.KeyPress(Key.Escape, RawInputModifiers.None, PhysicalKey.Escape, null);
+        Assert.Equal(string.Empty, view.ExpressionEdit.Text);
+    }
+
+    [AvaloniaFact]
+    public void LayoutWithoutFormatsTabShowsTheKeypad()
+    {
+        var (_, _, vm) = Open();
+        vm.SelectedTabIndex = 3;
+        vm.LayoutSelectedCommand.Execute("Scientific");
+        Dispatcher.UIThread.RunJobs();
+        Assert.True(vm.KeypadTabPanelVisible);
+        Assert.False(vm.FormatsTabPanelVisible);
+    }
 }

@@ -1,0 +1,296 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Numerics;
+using System.Threading;
+using Avalonia;
+using Avalonia.Controls;
+using Avalonia.Controls.ApplicationLifetimes;
+using Avalonia.Headless;
+using Avalonia.Headless.XUnit;
+using Avalonia.Input;
+using Avalonia.LogicalTree;
+using Avalonia.Threading;
+using Avalonia.VisualTree;
+using MsBox.Avalonia;
+using QuadaRen.Translations;
+using QuadaRen.ViewModels;
+using QuadaRen.Views;
+using Xunit;
+
+namespace QuadaRen.Tests.Memory;
+
+/// <summary>Memory cells, variables, side panels and history on the calculator screen as App builds it.</summary>
+public class MemoryHistoryTests : IDisposable
+{
+    private MainWindow? _window;
+    private string _dir = string.Empty;
+
+    /// <summary>Closes the window and puts back what the tests change: cells, variables, options, settings folder.</summary>
+    public void Dispose()
+    {
+        _window?.Close();
+        Application.Current!.ApplicationLifetime = null;
+        for (int i = 0; i <= 9; i++)
+            CalcModel.Instance.SetVariable("mc" + i, 0);
+        CalcModel.Instance.DeleteVariable("r");
+        CalculatorOptions.Instance.UseCStyleAssignments = false;
+        Utils.SetSettingsPath(App.SettingsPath);
+    }
+
+    private (MainWindow Window, HomeView View, HomeViewModel Vm) Open(Action<AppOptions>? options = null, bool sameFolder = false)
+    {
+        if (!sameFolder)
+        {
+            _dir = Path.Combine(Path.GetTempPath(), "quadaren-memory-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(_dir);
+            AppOptions.Instance = new AppOptions { CheckForUpdates = false };
+            options?.Invoke(AppOptions.Instance);
+        }
+        Utils.SetSettingsPath(_dir);
+        CalcModel.Instance.ClearLastResult();
+        var window = _window = App.CreateMainWindow();
+        window.Show();
+        Dispatcher.UIThread.RunJobs();
+        var view = (HomeView)window.ViewHost.Content!;
+        return (window, view, (HomeViewModel)view.DataContext!);
+    }
+
+    private static void WaitFor(Func<bool> done)
+    {
+        for (int i = 0; i < 200 && !done(); i++)
+        {
+            Dispatcher.UIThread.RunJobs();
+            Thread.Sleep(10);
+        }
+        Dispatcher.UIThread.RunJobs();
+    }
+
+    /// <summary>Types into the emptied editor and presses Enter.</summary>
+    private static void Calc(MainWindow window, HomeView view, string text)
+    {
+        view.ExpressionEdit.Text = string.Empty;
+        view.ExpressionEdit.Focus();
+        window.KeyTextInput(text);
+        window.KeyPress(Key.Enter, RawInputModifiers.None, PhysicalKey.Enter, null);
+        window.KeyRelease(Key.Enter, RawInputModifiers.None, PhysicalKey.Enter, null);
+        WaitFor(() => view.ExpressionEdit.Text!.Contains(" = ") || window.OwnedWindows.Count > 0);
+    }
+
+    /// <summary>Runs "Cell n" of a memory button's drop-down (filled by PopulateMemoryMenus).</summary>
+    private static void Cell(SplitButton button, int n)
+    {
+        var item = (MenuItem)((MenuFlyout)button.Flyout!).Items[n]!;
+        Assert.Equal("Cell " + n, item.Header);
+        item.Command!.Execute(item.CommandParameter);
+        Dispatcher.UIThread.RunJobs();
+    }
+
+    /// <summary>The text of the message box over the window, which is then closed.</summary>
+    private static string CloseBox(MainWindow window)
+    {
+        WaitFor(() => window.OwnedWindows.OfType<MsBoxWindow>().Any());
+        var box = window.OwnedWindows.OfType<MsBoxWindow>().Single();
+        string text = box.GetLogicalDescendants().OfType<SelectableTextBlock>().First().Text!;
+        box.Close();
+        Dispatcher.UIThread.RunJobs();
+        return text;
+    }
+
+    /// <summary>A variable as the editor would get it back.</summary>
+    private static string? Cell(string name) =>
+        CalcModel.Instance.GetValueAsText(CalcModel.Instance.GetVariable(name), new NumberFormatParameters { Target = FormatTarget.Reuse });
+
+    private static T Element<T>(ListBox list, int index) where T : Control
+    {
+        Dispatcher.UIThread.RunJobs();
+        return list.GetVisualDescendants().OfType<T>().ElementAt(index);
+    }
+
+    [AvaloniaFact]
+    public void MemoryButtonsAddSubtractReadAndClearACell()
+    {
+        var (window, view, _) = Open();
+        Calc(window, view, "7");
+        Cell(view.ButtonMemoryPlus, 3);
+        WaitFor(() => Cell("mc3") == "7");
+        Assert.Equal("7", Cell("mc3"));
+        Calc(window, view, "2");
+        Cell(view.ButtonMemoryMinus, 3);
+        WaitFor(() => Cell("mc3") == "5");
+        Assert.Equal("5", Cell("mc3"));
+        view.ExpressionEdit.Text = string.Empty;
+        Cell(view.ButtonMemoryRead, 3);
+        Assert.Equal("5", view.ExpressionEdit.Text);
+        Cell(view.ButtonMemorySet, 1);
+        Assert.Equal("2", Cell("mc1"));
+        Cell(view.ButtonMemoryClear, 3);
+        Assert.Equal("0", Cell("mc3"));
+    }
+
+    [AvaloniaFact]
+    public void StoringWithoutAResultShowsTheNoResultBox()
+    {
+        var (window, view, _) = Open();
+        Cell(view.ButtonMemorySet, 2);
+        Assert.Equal(Strings.message_NoResultToStore, CloseBox(window));
+        Assert.Equal("0", Cell("mc2"));
+    }
+
+    [AvaloniaFact]
+    public void AddingAFloatToABigIntegerCellShowsTheTypeBox()
+    {
+        var (window, view, _) = Open();
+        var big = BigInteger.Pow(10, 30);
+        CalcModel.Instance.SetVariable("mc4", big);
+        Calc(window, view, "1.5");
+        Cell(view.ButtonMemoryPlus, 4);
+        Assert.Equal(Strings.message_CannotAddSubtractBigIntAndFloat, CloseBox(window));
+        Assert.Equal(big, CalcModel.Instance.GetVariable("mc4"));
+    }
+
+    [AvaloniaFact]
+    public void AssignmentListsTheVariableWhichInsertsAndDeletes()
+    {
+        var (window, view, vm) = Open(o => o.MemorySidePanelVisible = true);
+        Calc(window, view, "r := 2");
+        Assert.Equal("r := 2 = 2", view.ExpressionEdit.Text);
+        var item = vm.MemoryItems.Last();
+        Assert.Equal("r", item.Name);
+        view.MemorySideListBox.ScrollIntoView(item);
+        var element = view.MemorySideListBox.GetVisualDescendants().OfType<MemorySideListElement>().Single(e => e.DataContext == item);
+        Assert.Contains(element.GetVisualDescendants().OfType<TextBlock>(), t => t.Text == "2");
+        view.ExpressionEdit.Text = "10*";
+        view.ExpressionEdit.CaretIndex = 3;
+        vm.MemoryInsertCommand.Execute(item);
+        Assert.Equal("10*2", view.ExpressionEdit.Text);
+        vm.MemoryInsertNameCommand.Execute(item);
+        Assert.Equal("10*2r", view.ExpressionEdit.Text);
+        Assert.Equal(MemoryAction.Name, AppOptions.Instance.MemoryInsertAction);
+        vm.MemoryItemDeleteCommand.Execute(item);
+        Dispatcher.UIThread.RunJobs();
+        Assert.Null(CalcModel.Instance.GetVariable("r"));
+    }
+
+    [AvaloniaFact]
+    public void CStyleAssignmentWorksAndNullOrConstantNamesAreRefused()
+    {
+        var (_, _, vm) = Open();
+        CalculatorOptions.Instance.UseCStyleAssignments = true;
+        vm.UserExpression = "r = 4";
+        Assert.True(vm.CalculateAsync(false).Result);
+        Assert.Equal("4", Cell("r"));
+        vm.UserExpression = "pi = 3";
+        Assert.False(vm.CalculateAsync(false).Result);
+        Assert.Contains("\"pi\" cannot be changed", vm.LastError);
+        vm.UserExpression = "null = 3";
+        Assert.False(vm.CalculateAsync(false).Result);
+        Assert.Equal(Strings.message_CannotChangeValueOfNull, vm.LastError);
+    }
+
+    [AvaloniaFact]
+    public void MemoryListValueFollowsTheDisplayFormatOption()
+    {
+        var (_, _, vm) = Open();
+        CalcModel.Instance.SetVariable("r", "text");
+        var item = vm.MemoryItems.Single(i => i.Name == "r");
+        AppOptions.Instance.MemoryValueFormat = FormatTarget.Reuse;
+        string reuse = item.DisplayValue;
+        string? raised = null;
+        item.PropertyChanged += (_, e) => raised = e.PropertyName;
+        AppOptions.Instance.MemoryValueFormat = FormatTarget.Prettified;
+        Assert.Equal(nameof(item.DisplayValue), raised);
+        Assert.Equal(item.InsertValue, reuse);
+        Assert.NotEqual(reuse, item.DisplayValue);
+    }
+
+    [AvaloniaFact]
+    public void SidePanelsWidenAndNarrowTheWindow()
+    {
+        var (window, view, vm) = Open();
+        Application.Current!.ApplicationLifetime = new ClassicDesktopStyleApplicationLifetime { MainWindow = window };
+        Assert.False(view.MemoryPanel.IsVisible);
+        double width = window.Bounds.Width;
+        vm.MemorySidePanelVisible = true;
+        Dispatcher.UIThread.RunJobs();
+        Assert.True(view.MemoryPanel.IsVisible);
+        Assert.Equal(width + view.MemoryPanel.Width, window.Bounds.Width);
+        vm.HistorySidePanelVisible = true;
+        Dispatcher.UIThread.RunJobs();
+        Assert.Equal(width + view.MemoryPanel.Width + view.HistoryPanel.Width, window.Bounds.Width);
+        vm.MemorySidePanelVisible = false;
+        vm.HistorySidePanelVisible = false;
+        Dispatcher.UIThread.RunJobs();
+        Assert.False(view.MemoryPanel.IsVisible);
+        Assert.Equal(width, window.Bounds.Width);
+    }
+
+    [AvaloniaFact]
+    public void HistoryListsNewestFirstAndReusesCommentsAndDeletes()
+    {
+        var (window, view, vm) = Open(o => o.HistorySidePanelVisible = true);
+        Calc(window, view, "10");
+        Calc(window, view, "2+3");
+        Assert.Equal(new[] { "2+3", "10" }, vm.HistoryItems.Select(i => i.Expression));
+        var top = vm.HistoryItems[0];
+        Assert.Equal(DateTime.Now.ToString("t"), top.ItemDate);
+        view.ExpressionEdit.Text = "1+";
+        view.ExpressionEdit.CaretIndex = 2;
+        vm.HistoryReuseCommand.Execute(vm.HistoryItems[1]);
+        Assert.Equal("1+(10)", view.ExpressionEdit.Text);
+
+        vm.HistoryItemCommentCommand.Execute(top);
+        Dispatcher.UIThread.RunJobs();
+        Assert.True(view.TextEditDialog.IsVisible);
+        Assert.True(view.TextEditDialog.PromptDialogTextBox.IsFocused);
+        window.KeyTextInput("my sum");
+        view.TextEditDialog.GetLogicalDescendants().OfType<Button>().First().Command!.Execute(null);
+        Dispatcher.UIThread.RunJobs();
+        Assert.False(view.TextEditDialog.IsVisible);
+        Assert.Equal("my sum", top.Comment);
+        var comment = Element<HistorySideListElement>(view.HistorySideListBox, 0).GetVisualDescendants().OfType<TextBlock>().Single(t => t.Text == "my sum");
+        Assert.True(comment.IsVisible);
+
+        vm.HistoryItemDeleteCommand.Execute(top);
+        Dispatcher.UIThread.RunJobs();
+        Assert.Equal("10", vm.HistoryItems.Single().Expression);
+    }
+
+    [AvaloniaFact]
+    public void SecondaryResultAddsTheHexForm()
+    {
+        var (window, view, vm) = Open(o => o.ShowHexOrDecResultInHistory = true);
+        Calc(window, view, "10");
+        Assert.Equal("10 ( 0A ) ", vm.HistoryItems[0].DisplayResult);
+        Assert.Equal("10", vm.HistoryItems[0].Result);
+    }
+
+    [AvaloniaFact]
+    public void HistoryIsSavedReadAfterARestartAndDeletedBySaveOffOrClear()
+    {
+        var (window, view, _) = Open();
+        Calc(window, view, "6*7");
+        string file = Path.Combine(_dir, "history.json");
+        WaitFor(() => File.Exists(file));
+        Assert.Contains("6*7", File.ReadAllText(file));
+        window.Close();
+
+        var (_, _, vm) = Open(sameFolder: true);
+        WaitFor(() => vm.HistoryItems.Count > 0);
+        Assert.Equal("6*7", vm.HistoryItems.Single().Expression);
+        Assert.Equal("42", vm.HistoryItems[0].Result);
+
+        AppOptions.Instance.SaveHistory = false;
+        vm.UpdateAfterOptionsChange();
+        Assert.False(File.Exists(file));
+        Assert.Single(vm.HistoryItems);
+        AppOptions.Instance.SaveHistory = true;
+        Utils.SetSettingsPath(_dir); // UpdateAfterOptionsChange went back to App.SettingsPath
+        File.WriteAllText(file, "[]");
+        HomeViewModel.ClearHistoryNow = true;
+        vm.UpdateAfterOptionsChange();
+        Assert.False(File.Exists(file));
+        Assert.Empty(vm.HistoryItems);
+        Assert.False(HomeViewModel.ClearHistoryNow);
+    }
+}
