@@ -123,6 +123,8 @@ public partial class App : Application
             var settings = JsonSerializer.Deserialize<SettingsFile>(File.ReadAllText(SettingsFilePath));
             if (settings?.AppOptions != null)
                 AppOptions.Instance = settings.AppOptions;
+            // CalcModel's first use replaces CalculatorOptions.Instance; it must come before the loaded options.
+            _ = CalcModel.Instance;
             if (settings?.CalculatorOptions != null)
                 CalculatorOptions.Instance = settings.CalculatorOptions;
         }

@@ -63,12 +63,12 @@ public partial class AppOptions : ObservableObject
     [ObservableProperty] private ResultAction _autoSelectAction = ResultAction.Result;
     [ObservableProperty] private MemoryAction _memoryInsertAction = MemoryAction.Value;
     [ObservableProperty] private MemoryAction _memoryCopyAction = MemoryAction.Value;
-    [ObservableProperty] private FormatTarget _memoryValueFormat = FormatTarget.Prettified;
+    [ObservableProperty] private FormatTarget _memoryValueFormat = FormatTarget.General;
     [ObservableProperty] private bool _trackHistory = true;
     [ObservableProperty] private bool _saveHistory = true;
     [ObservableProperty] private ResultAction _historyReuseAction = ResultAction.Expression;
     [ObservableProperty] private ResultAction _historyCopyAction = ResultAction.Result;
-    [ObservableProperty] private FormatTarget _historyValueFormat = FormatTarget.Prettified;
+    [ObservableProperty] private FormatTarget _historyValueFormat = FormatTarget.General;
     [ObservableProperty] private bool _showHexOrDecResultInHistory;
 
     /// <summary>"light" or "dark", the theme part of theme-dependent asset names.</summary>
