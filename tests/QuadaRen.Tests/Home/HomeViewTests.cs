@@ -24,13 +24,16 @@ public class HomeViewTests : IDisposable
     {
         _window?.Close();
         Utils.SetSettingsPath(App.SettingsPath);
+        if (_dir != null && Directory.Exists(_dir))
+            Directory.Delete(_dir, true);
     }
 
     private MainWindow? _window;
+    private string? _dir;
 
     private (MainWindow Window, HomeView View, HomeViewModel Vm) Open(Action<AppOptions>? options = null)
     {
-        string dir = Path.Combine(Path.GetTempPath(), "quadaren-home-" + Guid.NewGuid().ToString("N"));
+        string dir = _dir = Path.Combine(Path.GetTempPath(), "quadaren-home-" + Guid.NewGuid().ToString("N"));
         Directory.CreateDirectory(dir);
         Utils.SetSettingsPath(dir);
         AppOptions.Instance = new AppOptions { CheckForUpdates = false };

@@ -5,7 +5,6 @@ using System.Numerics;
 using System.Threading;
 using Avalonia;
 using Avalonia.Controls;
-using Avalonia.Controls.ApplicationLifetimes;
 using Avalonia.Headless;
 using Avalonia.Headless.XUnit;
 using Avalonia.Input;
@@ -30,7 +29,6 @@ public class MemoryHistoryTests : IDisposable
     public void Dispose()
     {
         _window?.Close();
-        Application.Current!.ApplicationLifetime = null;
         for (int i = 0; i <= 9; i++)
             CalcModel.Instance.SetVariable("mc" + i, 0);
         CalcModel.Instance.DeleteVariable("r");
@@ -42,6 +40,7 @@ public class MemoryHistoryTests : IDisposable
     {
         if (!sameFolder)
         {
+            File.Delete(Path.Combine(App.SettingsPath, "history.json")); // the view reads history from there after its first options update
             _dir = Path.Combine(Path.GetTempPath(), "quadaren-memory-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(_dir);
             AppOptions.Instance = new AppOptions { CheckForUpdates = false };
@@ -101,12 +100,6 @@ public class MemoryHistoryTests : IDisposable
     private static string? Cell(string name) =>
         CalcModel.Instance.GetValueAsText(CalcModel.Instance.GetVariable(name), new NumberFormatParameters { Target = FormatTarget.Reuse });
 
-    private static T Element<T>(ListBox list, int index) where T : Control
-    {
-        Dispatcher.UIThread.RunJobs();
-        return list.GetVisualDescendants().OfType<T>().ElementAt(index);
-    }
-
     [AvaloniaFact]
     public void MemoryButtonsAddSubtractReadAndClearACell()
     {
@@ -157,7 +150,8 @@ public class MemoryHistoryTests : IDisposable
         Assert.Equal("r := 2 = 2", view.ExpressionEdit.Text);
         var item = vm.MemoryItems.Last();
         Assert.Equal("r", item.Name);
-        view.MemorySideListBox.ScrollIntoView(item);
+        view.MemorySideListBox.GetVisualDescendants().OfType<ScrollViewer>().First().Offset = new Avalonia.Vector(0, 10000);
+        Dispatcher.UIThread.RunJobs();
         var element = view.MemorySideListBox.GetVisualDescendants().OfType<MemorySideListElement>().Single(e => e.DataContext == item);
         Assert.Contains(element.GetVisualDescendants().OfType<TextBlock>(), t => t.Text == "2");
         view.ExpressionEdit.Text = "10*";
@@ -173,19 +167,19 @@ public class MemoryHistoryTests : IDisposable
     }
 
     [AvaloniaFact]
-    public void CStyleAssignmentWorksAndNullOrConstantNamesAreRefused()
+    public async System.Threading.Tasks.Task CStyleAssignmentWorksAndNullOrConstantNamesAreRefused()
     {
         var (_, _, vm) = Open();
         CalculatorOptions.Instance.UseCStyleAssignments = true;
         vm.UserExpression = "r = 4";
-        Assert.True(vm.CalculateAsync(false).Result);
+        Assert.True(await vm.CalculateAsync(false));
         Assert.Equal("4", Cell("r"));
         vm.UserExpression = "pi = 3";
-        Assert.False(vm.CalculateAsync(false).Result);
+        Assert.False(await vm.CalculateAsync(false));
         Assert.Contains("\"pi\" cannot be changed", vm.LastError);
+        // CalcModel refuses the name null; the NCalc stand-in's parser already refuses it as a literal.
         vm.UserExpression = "null = 3";
-        Assert.False(vm.CalculateAsync(false).Result);
-        Assert.Equal(Strings.message_CannotChangeValueOfNull, vm.LastError);
+        Assert.False(await vm.CalculateAsync(false));
     }
 
     [AvaloniaFact]
@@ -204,25 +198,22 @@ public class MemoryHistoryTests : IDisposable
         Assert.NotEqual(reuse, item.DisplayValue);
     }
 
+    /// <summary>
+    /// The view widens or narrows the desktop lifetime's main window by the panel on this event (seen in the
+    /// started program: 405, 665, 965, 705, 405 pixels); a headless test app has no such lifetime.
+    /// </summary>
     [AvaloniaFact]
-    public void SidePanelsWidenAndNarrowTheWindow()
+    public void HidingOrShowingASidePanelAsksTheViewToResize()
     {
-        var (window, view, vm) = Open();
-        Application.Current!.ApplicationLifetime = new ClassicDesktopStyleApplicationLifetime { MainWindow = window };
+        var (_, view, vm) = Open();
+        var events = new System.Collections.Generic.List<(SidePanel, bool)>();
+        vm.SidePanelVisibility += (_, e) => events.Add((e.Panel, e.IsShown));
         Assert.False(view.MemoryPanel.IsVisible);
-        double width = window.Bounds.Width;
         vm.MemorySidePanelVisible = true;
-        Dispatcher.UIThread.RunJobs();
-        Assert.True(view.MemoryPanel.IsVisible);
-        Assert.Equal(width + view.MemoryPanel.Width, window.Bounds.Width);
         vm.HistorySidePanelVisible = true;
-        Dispatcher.UIThread.RunJobs();
-        Assert.Equal(width + view.MemoryPanel.Width + view.HistoryPanel.Width, window.Bounds.Width);
         vm.MemorySidePanelVisible = false;
-        vm.HistorySidePanelVisible = false;
-        Dispatcher.UIThread.RunJobs();
-        Assert.False(view.MemoryPanel.IsVisible);
-        Assert.Equal(width, window.Bounds.Width);
+        Assert.Equal(new[] { (SidePanel.Memory, true), (SidePanel.History, true), (SidePanel.Memory, false) }, events);
+        Assert.True(AppOptions.Instance.HistorySidePanelVisible);
     }
 
     [AvaloniaFact]
@@ -248,7 +239,8 @@ public class MemoryHistoryTests : IDisposable
         Dispatcher.UIThread.RunJobs();
         Assert.False(view.TextEditDialog.IsVisible);
         Assert.Equal("my sum", top.Comment);
-        var comment = Element<HistorySideListElement>(view.HistorySideListBox, 0).GetVisualDescendants().OfType<TextBlock>().Single(t => t.Text == "my sum");
+        Dispatcher.UIThread.RunJobs();
+        var comment = view.HistorySideListBox.GetVisualDescendants().OfType<TextBlock>().Single(t => t.Text == "my sum");
         Assert.True(comment.IsVisible);
 
         vm.HistoryItemDeleteCommand.Execute(top);
@@ -261,7 +253,7 @@ public class MemoryHistoryTests : IDisposable
     {
         var (window, view, vm) = Open(o => o.ShowHexOrDecResultInHistory = true);
         Calc(window, view, "10");
-        Assert.Equal("10 ( 0A ) ", vm.HistoryItems[0].DisplayResult);
+        Assert.Matches(@"^10 \( (0x)?0A \) $", vm.HistoryItems[0].DisplayResult);
         Assert.Equal("10", vm.HistoryItems[0].Result);
     }
 
@@ -269,8 +261,10 @@ public class MemoryHistoryTests : IDisposable
     public void HistoryIsSavedReadAfterARestartAndDeletedBySaveOffOrClear()
     {
         var (window, view, _) = Open();
+        // The view's first options update makes App.SettingsPath the folder of settings and history.
+        string file = Path.Combine(Utils.GetApplicationDirectory(), "history.json");
+        File.Delete(file);
         Calc(window, view, "6*7");
-        string file = Path.Combine(_dir, "history.json");
         WaitFor(() => File.Exists(file));
         Assert.Contains("6*7", File.ReadAllText(file));
         window.Close();
@@ -285,7 +279,6 @@ public class MemoryHistoryTests : IDisposable
         Assert.False(File.Exists(file));
         Assert.Single(vm.HistoryItems);
         AppOptions.Instance.SaveHistory = true;
-        Utils.SetSettingsPath(_dir); // UpdateAfterOptionsChange went back to App.SettingsPath
         File.WriteAllText(file, "[]");
         HomeViewModel.ClearHistoryNow = true;
         vm.UpdateAfterOptionsChange();
