@@ -50,6 +50,7 @@ public class MemoryHistoryTests : IDisposable
         CalcModel.Instance.ClearLastResult();
         var window = _window = App.CreateMainWindow();
         window.Show();
+        window.Activate();
         Dispatcher.UIThread.RunJobs();
         var view = (HomeView)window.ViewHost.Content!;
         return (window, view, (HomeViewModel)view.DataContext!);

@@ -82,11 +82,13 @@ public class CustomFunctionTests
         try
         {
             window.Show();
+            window.Activate();
             var view = (HomeView)window.ViewHost.Content!;
             var vm = (HomeViewModel)view.DataContext!;
             vm.SelectedTabIndex = HomeViewModel.TabIndexFunctions;
             view.FunctionSearchBox.Text = "round";
             Dispatcher.UIThread.RunJobs();
+            window.UpdateLayout();
             Assert.All(vm.VisibleFunctionDescriptions, f => Assert.True(f.IsVisibleInList));
             var round = view.FunctionListBox.GetVisualDescendants().OfType<FunctionListElement>().Single(e => ((FunctionItem)e.DataContext!).Name == "Round");
 

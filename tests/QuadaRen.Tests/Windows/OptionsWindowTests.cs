@@ -93,6 +93,7 @@ public class OptionsWindowTests
         // The separators are on the Calculation tab; the user types there and presses Enter.
         wnd.GetLogicalDescendants().OfType<TabControl>().Single().SelectedIndex = 2;
         Dispatcher.UIThread.RunJobs();
+        wnd.UpdateLayout();
         Assert.True(wnd.CustomDecimalSeparatorEdit.Focus());
         wnd.KeyTextInput(",");
         wnd.KeyPress(Key.Enter, RawInputModifiers.None, PhysicalKey.Enter, null);
