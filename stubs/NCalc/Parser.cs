@@ -199,6 +199,9 @@ namespace NCalc
                 Ws();
                 LogicalExpression right = left is FunctionCall && Peek('{') ? Primary() : Assignment();
                 if (left is Identifier id) return At(new Assignment(id.Name, right), pos);
+                // "null" reaches the caller's UpdateParameter like a name, which refuses it with its own message.
+                if (left is ValueExpression { Value: null } && _s[pos..opPos].Trim().Equals("null", StringComparison.OrdinalIgnoreCase))
+                    return At(new Assignment("null", right), pos);
                 if (left is FunctionCall call) return Define(call, right, null, pos);
                 throw Error("Only a name can be assigned to", opPos);
             }

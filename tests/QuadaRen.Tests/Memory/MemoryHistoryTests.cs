@@ -153,6 +153,7 @@ public class MemoryHistoryTests : IDisposable
         Assert.Equal("r", item.Name);
         view.MemorySideListBox.GetVisualDescendants().OfType<ScrollViewer>().First().Offset = new Avalonia.Vector(0, 10000);
         Dispatcher.UIThread.RunJobs();
+        window.UpdateLayout();
         var element = view.MemorySideListBox.GetVisualDescendants().OfType<MemorySideListElement>().Single(e => e.DataContext == item);
         Assert.Contains(element.GetVisualDescendants().OfType<TextBlock>(), t => t.Text == "2");
         view.ExpressionEdit.Text = "10*";
@@ -178,9 +179,9 @@ public class MemoryHistoryTests : IDisposable
         vm.UserExpression = "pi = 3";
         Assert.False(await vm.CalculateAsync(false));
         Assert.Contains("\"pi\" cannot be changed", vm.LastError);
-        // CalcModel refuses the name null; the NCalc stand-in's parser already refuses it as a literal.
         vm.UserExpression = "null = 3";
         Assert.False(await vm.CalculateAsync(false));
+        Assert.Equal(QuadaRen.Translations.Strings.message_CannotChangeValueOfNull.CurrentValue, vm.LastError);
     }
 
     [AvaloniaFact]
@@ -234,6 +235,7 @@ public class MemoryHistoryTests : IDisposable
         vm.HistoryItemCommentCommand.Execute(top);
         Dispatcher.UIThread.RunJobs();
         Assert.True(view.TextEditDialog.IsVisible);
+        WaitFor(() => view.TextEditDialog.PromptDialogTextBox.IsFocused);
         Assert.True(view.TextEditDialog.PromptDialogTextBox.IsFocused);
         window.KeyTextInput("my sum");
         view.TextEditDialog.GetLogicalDescendants().OfType<Button>().First().Command!.Execute(null);
