@@ -47,7 +47,7 @@ public class HomeViewTests : IDisposable
         return (window, view, (HomeViewModel)view.DataContext!);
     }
 
-    private static void WaitFor(Func<bool> done)
+    internal static void WaitFor(Func<bool> done)
     {
         for (int i = 0; i < 200 && !done(); i++)
         {
@@ -57,14 +57,14 @@ public class HomeViewTests : IDisposable
         Dispatcher.UIThread.RunJobs();
     }
 
-    private static void Type(MainWindow window, HomeView view, string text)
+    internal static void Type(MainWindow window, HomeView view, string text)
     {
         view.ExpressionEdit.Focus();
         window.KeyTextInput(text);
         Dispatcher.UIThread.RunJobs();
     }
 
-    private static void Enter(MainWindow window)
+    internal static void Enter(MainWindow window)
     {
         window.KeyPress(Key.Enter, RawInputModifiers.None, PhysicalKey.Enter, null);
         window.KeyRelease(Key.Enter, RawInputModifiers.None, PhysicalKey.Enter, null);

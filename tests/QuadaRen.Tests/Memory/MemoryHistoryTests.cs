@@ -56,24 +56,14 @@ public class MemoryHistoryTests : IDisposable
         return (window, view, (HomeViewModel)view.DataContext!);
     }
 
-    private static void WaitFor(Func<bool> done)
-    {
-        for (int i = 0; i < 200 && !done(); i++)
-        {
-            Dispatcher.UIThread.RunJobs();
-            Thread.Sleep(10);
-        }
-        Dispatcher.UIThread.RunJobs();
-    }
+    private static void WaitFor(Func<bool> done) => Home.HomeViewTests.WaitFor(done);
 
     /// <summary>Types into the emptied editor and presses Enter.</summary>
     private static void Calc(MainWindow window, HomeView view, string text)
     {
         view.ExpressionEdit.Text = string.Empty;
-        view.ExpressionEdit.Focus();
-        window.KeyTextInput(text);
-        window.KeyPress(Key.Enter, RawInputModifiers.None, PhysicalKey.Enter, null);
-        window.KeyRelease(Key.Enter, RawInputModifiers.None, PhysicalKey.Enter, null);
+        Home.HomeViewTests.Type(window, view, text);
+        Home.HomeViewTests.Enter(window);
         WaitFor(() => view.ExpressionEdit.Text!.Contains(" = ") || window.OwnedWindows.Count > 0);
     }
 
