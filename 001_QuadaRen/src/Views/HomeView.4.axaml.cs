@@ -180,8 +180,9 @@ public partial class HomeView : UserControl, IToastService
 			_historyItemToEdit = e.Item;
 			vm.IsTextEditDialogVisible = true;
 			// this needed to set focus correctly
-			// (posted: a menu that closes after its command gives the focus back to its button)
-			Dispatcher.UIThread.Post(() => TextEditDialog.PromptDialogTextBox.Focus(), DispatcherPriority.Background);
+			// (posted: a menu that closes after its command gives the focus back to its button;
+			// the dialog builds its content on its first layout)
+			Dispatcher.UIThread.Post(() => { TextEditDialog.UpdateLayout(); TextEditDialog.PromptDialogTextBox.Focus(); }, DispatcherPriority.Background);
 		}
 	}
 

@@ -141,8 +141,8 @@ public class MemoryHistoryTests : IDisposable
         Assert.Equal("r := 2 = 2", view.ExpressionEdit.Text);
         var item = vm.MemoryItems.Last();
         Assert.Equal("r", item.Name);
-        view.MemorySideListBox.GetVisualDescendants().OfType<ScrollViewer>().First().Offset = new Avalonia.Vector(0, 10000);
-        Dispatcher.UIThread.RunJobs();
+        window.UpdateLayout();
+        view.MemorySideListBox.ScrollIntoView(item);
         window.UpdateLayout();
         var element = view.MemorySideListBox.GetVisualDescendants().OfType<MemorySideListElement>().Single(e => e.DataContext == item);
         Assert.Contains(element.GetVisualDescendants().OfType<TextBlock>(), t => t.Text == "2");
