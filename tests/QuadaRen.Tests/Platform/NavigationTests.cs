@@ -36,6 +36,7 @@ public class NavigationTests
         _ = home.ShowAboutAsync();
         Dispatcher.UIThread.RunJobs();
         var about = Assert.IsType<AboutView>(window.ViewHost.Content);
+        Assert.Contains(about.GetLogicalDescendants().OfType<TextBlock>(), t => t.Inlines?.Text == Utils.AppTitle);
         ((AboutViewModel)about.DataContext!).ConfirmCommand.Execute(null);
         Assert.Same(home, window.ViewHost.Content);
 
