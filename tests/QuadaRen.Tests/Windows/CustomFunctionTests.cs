@@ -114,7 +114,6 @@ public class CustomFunctionTests
 
     private static void Click(Window window, Control control)
     {
-        window.UpdateLayout();
         var point = control.TranslatePoint(new Point(control.Bounds.Width / 2, control.Bounds.Height / 2), window)!.Value;
         window.MouseDown(point, MouseButton.Left);
         window.MouseUp(point, MouseButton.Left);
