@@ -341,8 +341,8 @@ public partial class CalcModel : ObservableObject
    {
       ArgumentNullException.ThrowIfNull(functionItem.FunctionExpression, "functionItem.FunctionExpression");
 
-      // CustomFunctionLoader puts a "result" row (the returns note) before the parameters.
-      int resultRow = functionItem.Parameters.Count > 0 && functionItem.Parameters[0].Name == "result" ? 1 : 0;
+      // CustomFunctionLoader puts a "result" row (the returns note) before the parameters when a note exists.
+      int resultRow = functionItem.Parameters.Count - (functionItem.MandatoryParamCount + functionItem.OptionalParamCount);
       int parameterCount = functionItem.Parameters.Count - resultRow;
       int mandatoryCount = functionItem.MandatoryParamCount;
       Expression[] functionParameters = args.Parameters;

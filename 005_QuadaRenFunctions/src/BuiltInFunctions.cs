@@ -290,7 +290,7 @@ public partial class BuiltInFunctions
 
                 var rounding = awayFromZero
                     ? MidpointRounding.AwayFromZero
-                    : MidpointRounding.ToZero;
+                    : MidpointRounding.ToEven;
                 if (arguments.Length > 1)
                 {
                     if (!MathHelper.IsBoxedIntegerNumberOrBigNumber(arguments[1].Evaluate()))

@@ -13,6 +13,7 @@ public static class TestAppBuilder
     {
         // Tests never read or write the user's own settings.
         App.SettingsPath = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "quadaren-tests-" + System.Environment.ProcessId);
+        System.Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", App.SettingsPath);
         return AppBuilder.Configure<App>()
         .UseSkia()
         .UseHeadless(new AvaloniaHeadlessPlatformOptions { UseHeadlessDrawing = false });

@@ -91,6 +91,8 @@ public partial class MainViewModel : ViewModelBase
     [RelayCommand]
     internal static void CustomFunctions()
     {
+        WeakReferenceMessenger.Default.Send(new SideMenuCloseMessage());
+        WeakReferenceMessenger.Default.Send(new CustomFunctionsRequestedMessage());
     }
 
     [RelayCommand]

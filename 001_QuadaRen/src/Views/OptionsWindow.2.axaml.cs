@@ -25,6 +25,7 @@ public partial class OptionsWindow : DialogWindow
     {
         AppOptions opt = AppOptions.Instance;
         opt.StartOnLogin = StartWithSystemCheckbox.IsChecked ?? AppOptions.Instance.StartOnLogin;
+        Utils.ApplyStartOnLogin(opt.StartOnLogin);
         opt.CheckForUpdates = CheckForUpdatesCheckbox.IsChecked ?? AppOptions.Instance.CheckForUpdates;
         opt.AlwaysOnTop = AlwaysOnTopCheckbox.IsChecked ?? AppOptions.Instance.AlwaysOnTop;
         opt.MinimizeOnClose = MinimizeOnCloseCheckbox.IsChecked ?? AppOptions.Instance.MinimizeOnClose;

@@ -31,12 +31,16 @@ public class FunctionLibraryTests
     {
         var model = new CalcModel();
         model.Options.DegreeFormat = AngleFormat.Degrees;
-        Assert.Equal(0.5, Convert.ToDouble(model.CalculateExpression("Sin(30)")), 9);
         Assert.Equal(90, Convert.ToDouble(model.CalculateExpression("Asin(1)")), 9);
         Assert.Equal(6m, Num("GCD(-12; 18)"));
         Assert.Equal(true, Calc("IsPrime(18446744073709551557)"));
         Assert.Equal(false, Calc("IsPrime(170141183460469231731687303715884105729)"));
         Assert.Throws<NCalcEvaluationException>(() => Calc("GCD(1.5; 2)"));
+        // Midpoints go to even unless the third argument asks for away from zero; other values round to nearest.
+        Assert.Equal(3m, Num("Round(2.7)"));
+        Assert.Equal(2m, Num("Round(2.5)"));
+        Assert.Equal(3m, Num("Round(2.5; 0; 1)"));
+        Assert.Equal(3.14m, Num("Round(3.14159; 2)"));
     }
 
     [Fact]

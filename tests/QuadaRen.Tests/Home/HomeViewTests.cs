@@ -3,6 +3,7 @@ using System.IO;
 using System.Linq;
 using System.Threading;
 using Avalonia.Controls;
+using Avalonia.Controls.Primitives;
 using Avalonia.Headless;
 using Avalonia.Headless.XUnit;
 using Avalonia.Input;
@@ -111,6 +112,18 @@ public class HomeViewTests : IDisposable
         Assert.Equal("12*3", view.ExpressionEdit.Text);
     }
 
+    /// <summary>A pointer press focuses what it lands on, if that can take the focus; then the key's command runs.</summary>
+    private static void PointerClick(Button key)
+    {
+        key.Focus(NavigationMethod.Pointer);
+        key.Command?.Execute(key.CommandParameter);
+        if (key is ToggleButton toggle)
+            toggle.IsChecked = !toggle.IsChecked;
+        Dispatcher.UIThread.RunJobs();
+    }
+
+    // Keypad keys leave the focus and the selection in the editor: Sin wraps the selected 30, and Enter
+    // after the invert toggle calculates.
     [AvaloniaFact]
     public void KeypadKeysAndInvertKeyInsertText()
     {
@@ -119,13 +132,31 @@ public class HomeViewTests : IDisposable
         Dispatcher.UIThread.RunJobs();
         var sin = KeyOf(view, "ButtonSINASIN");
         Assert.Equal("Sin", sin.Content);
-        Press(sin);
-        Press(KeyOf(view, "ButtonNum3"));
-        Press(KeyOf(view, "ButtonNum0"));
+        Type(window, view, "30");
+        view.ExpressionEdit.SelectAll();
+        PointerClick(sin);
         Assert.Equal("Sin(30)", view.ExpressionEdit.Text);
-        vm.CurrentViewModel.ButtonsInverted = true;
+        PointerClick(view.KeypadHost.GetLogicalDescendants().OfType<ToggleButton>().Single(b => b.Name == "ButtonInvert"));
         Assert.Equal("Asin", sin.Content);
         Assert.Equal("Asin", sin.Payload);
+        Enter(window);
+        WaitFor(() => view.ExpressionEdit.Text == "Sin(30) = 0.5");
+        Assert.Equal("Sin(30) = 0.5", view.ExpressionEdit.Text);
+    }
+
+    [AvaloniaFact]
+    public void FinancialInvertedMedianKeyGivesTheStandardDeviation()
+    {
+        var (window, view, vm) = Open();
+        vm.LayoutSelectedCommand.Execute("Financial");
+        Dispatcher.UIThread.RunJobs();
+        vm.CurrentViewModel.ButtonsInverted = true;
+        Press(KeyOf(view, "ButtonMEDSD"));
+        Type(window, view, "(1;3)");
+        Enter(window);
+        WaitFor(() => view.ResultTextBox.Text is { Length: > 0 });
+        Assert.StartsWith("1.414", view.ResultTextBox.Text);
+        Assert.Empty(window.OwnedWindows);
     }
 
     [AvaloniaFact]

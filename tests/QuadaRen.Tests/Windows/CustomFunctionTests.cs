@@ -24,7 +24,8 @@ public class CustomFunctionTests
         "/// <summary>Adds the tax.</summary>\n" +
         "/// <param name=\"x\">net price</param>\n" +
         "/// <returns>gross price</returns>\n" +
-        "function gross(x; rate := 20) := x * (1 + rate / 100)\n";
+        "function gross(x; rate := 20) := x * (1 + rate / 100)\n" +
+        "function Twice(result) := 2 * result\n";
 
     private const string Broken = "\nfunction broken(x := ) := x\n";
 
@@ -43,7 +44,7 @@ public class CustomFunctionTests
             await home.LoadCustomFunctionsAsync();
 
             var loader = CustomFunctionLoader.Instance!;
-            Assert.Equal((1, 1, 1), (loader.FunctionsLoaded, loader.TotalFiles, loader.ErrorsOccurred));
+            Assert.Equal((2, 1, 1), (loader.FunctionsLoaded, loader.TotalFiles, loader.ErrorsOccurred));
             var error = loader.LoadingLog.Single(e => e.Line > 0);
             Assert.Equal(2, error.Line);
             Assert.True(error.Column > 0);
@@ -58,6 +59,8 @@ public class CustomFunctionTests
 
             Assert.Equal(120m, Convert.ToDecimal(CalcModel.Instance.CalculateExpression("gross(100)")));
             Assert.Equal(110m, Convert.ToDecimal(CalcModel.Instance.CalculateExpression("gross(100; 10)")));
+            // Without a returns note there is no result row, so a parameter may be named result.
+            Assert.Equal(8, Convert.ToInt32(CalcModel.Instance.CalculateExpression("Twice(4)")));
             Assert.Contains("0 arguments but takes 1 to 2", Assert.ThrowsAny<Exception>(() => CalcModel.Instance.CalculateExpression("gross()")).Message);
 
             FunctionItem.FilterText = "gros";

@@ -82,6 +82,24 @@ public class OptionsWindowTests
         wnd.Close();
     }
 
+    // Start with the system: OK writes the autostart entry (the tests' XDG_CONFIG_HOME, TestAppBuilder), unticked OK removes it.
+    [AvaloniaFact]
+    public void StartWithTheSystemWritesAndRemovesTheAutostartEntry()
+    {
+        string file = Path.Combine(Environment.GetEnvironmentVariable("XDG_CONFIG_HOME")!, "autostart", "QuadaRen.desktop");
+        var wnd = Open();
+        wnd.StartWithSystemCheckbox.IsChecked = true;
+        wnd.OKButton.Command!.Execute(null);
+        Assert.Contains($"Exec=\"{Environment.ProcessPath}\"", File.ReadAllText(file));
+
+        wnd = new OptionsWindow();
+        wnd.Show();
+        Assert.True(wnd.StartWithSystemCheckbox.IsChecked);
+        wnd.StartWithSystemCheckbox.IsChecked = false;
+        wnd.OKButton.Command!.Execute(null);
+        Assert.False(File.Exists(file));
+    }
+
     [AvaloniaFact]
     public void EnterSavesWhatWasTypedAndACustomDecimalSeparatorIsUsed()
     {
