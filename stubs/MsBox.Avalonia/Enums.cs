@@ -8,4 +8,4 @@ public enum ButtonEnum { Ok, YesNoCancel }
 public enum ButtonResult { Ok, Yes, No, Cancel }
 
 /// <summary>The member names are used in icon file names (msbox_{icon}_{theme}.svg).</summary>
-public enum Icon { None, Error, Info, Warning, Question, Plus }
+public enum Icon { None, Error, Info, Warning, Plus }

@@ -35,7 +35,7 @@ public class MsBoxWindow : Window
 
         icon ??= vm.Icon == Enums.Icon.None ? null : new TextBlock
         {
-            Text = vm.Icon switch { Enums.Icon.Error => "✖", Enums.Icon.Warning => "⚠", Enums.Icon.Question => "?", Enums.Icon.Plus => "+", _ => "i" },
+            Text = vm.Icon switch { Enums.Icon.Error => "✖", Enums.Icon.Warning => "⚠", Enums.Icon.Plus => "+", _ => "i" },
             FontSize = 28, FontWeight = FontWeight.Bold, HorizontalAlignment = HorizontalAlignment.Center,
         };
         if (icon != null)

@@ -19,7 +19,6 @@ namespace NCalc
     public enum ExpressionOptions : long
     {
         None = 0,
-        AllowMinusSignInIdentifiers = 1L << 0,
         NoCache = 1L << 1,
         AllowNullParameter = 1L << 2,
         UseTernaryLogic = 1L << 3,
@@ -37,18 +36,13 @@ namespace NCalc
         AllowEmptyStrings = 1L << 16,
     }
 
-    /// <summary>Values chosen so that CalcModel's raw 1012 is the default set plus NormalizePercent and EnableComplexNumbers.</summary>
+    /// <summary>Values chosen so that CalcModel's raw 1012 switches on NormalizePercent and EnableComplexNumbers; its other set bits are unused.</summary>
     [Flags]
     public enum AdvExpressionOptions
     {
         None = 0,
         TernaryExtraEvaluation = 1 << 0,
         StringQuoting = 1 << 1,
-        HumaneDates = 1 << 2,
-        Strict = 1 << 4,
-        ThrowOnFatalError = 1 << 5,
-        CustomDecimalDigitsSet = 1 << 6,
-        IdentifierOverridesUserDefinedFunction = 1 << 7,
         NormalizePercent = 1 << 8,
         CalculatePercent = NormalizePercent,
         EnableComplexNumbers = 1 << 9,

@@ -338,8 +338,7 @@ namespace NCalc
             if (IdStart(c))
             {
                 int start = _p;
-                while (_p < _s.Length && (IdChar(_s[_p]) || _s[_p] == '-' && _options.HasFlag(ExpressionOptions.AllowMinusSignInIdentifiers)
-                    && _p + 1 < _s.Length && IdStart(_s[_p + 1]))) _p++;
+                while (_p < _s.Length && IdChar(_s[_p])) _p++;
                 string name = _s[start.._p];
                 switch (name.ToLowerInvariant())
                 {

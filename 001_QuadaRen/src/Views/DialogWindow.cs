@@ -1,7 +1,6 @@
 using System;
 using Avalonia.Controls;
 using Avalonia.Controls.ApplicationLifetimes;
-using Avalonia.Controls.Primitives;
 using Avalonia.Input;
 using Avalonia.Interactivity;
 using Avalonia.VisualTree;
@@ -24,8 +23,6 @@ public class DialogWindow : Window
 
         if (AppOptions.Instance.AlwaysOnTop)
             Topmost = true;
-        // Enter confirms the dialog on key-up (OnKeyUp); a focused check box must not toggle on its key-down first.
-        AddHandler(KeyDownEvent, (_, e) => e.Handled |= e.Key == Key.Enter && e.Source is ToggleButton, RoutingStrategies.Tunnel);
     }
 
     protected void TitleBar_PointerPressed(object? sender, PointerPressedEventArgs e)

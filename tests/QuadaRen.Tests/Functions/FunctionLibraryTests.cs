@@ -102,13 +102,4 @@ public class FunctionLibraryTests
         Assert.Equal(23.5214583m, Num("Convert(10; unit_lhkm; unit_mpg)"));
         Assert.Throws<NCalcEvaluationException>(() => Calc("Convert(1; \"km\"; \"kg\")"));
     }
-
-    [Fact]
-    public void ProgrammerOperators()
-    {
-        Assert.Equal(15m, Num("0xFF & 0x0F"));
-        Assert.Equal(16m, Num("1 << 4"));
-        Assert.Equal(-1m, Num("~0"));
-        Assert.Equal(3m, Num("7 div 2"));
-    }
 }

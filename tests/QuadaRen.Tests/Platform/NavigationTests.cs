@@ -37,6 +37,7 @@ public class NavigationTests
         Dispatcher.UIThread.RunJobs();
         var about = Assert.IsType<AboutView>(window.ViewHost.Content);
         Assert.Contains(about.GetLogicalDescendants().OfType<TextBlock>(), t => t.Inlines?.Text == Utils.AppTitle);
+        Assert.Contains(about.GetLogicalDescendants().OfType<TextBlock>(), t => t.Text == "Docs");
         ((AboutViewModel)about.DataContext!).ConfirmCommand.Execute(null);
         Assert.Same(home, window.ViewHost.Content);
 

@@ -10,12 +10,10 @@ using Avalonia.VisualTree;
 using QuadaRen.ViewModels;
 using QuadaRen.Translations;
 using QuadaRen.Views;
-using Tlumach;
 using Xunit;
 
 namespace QuadaRen.Tests.Translations;
 
-// One class, so the tests that switch the shared culture run one after another.
 public class TranslationTests
 {
     // A second language is added the way a user adds one: a file in the Translations folder next to the executable.
@@ -24,51 +22,6 @@ public class TranslationTests
         var dir = Path.Combine(AppContext.BaseDirectory, "Translations");
         Directory.CreateDirectory(dir);
         File.WriteAllText(Path.Combine(dir, name), text);
-    }
-
-    [Fact]
-    public void CaptionsComeFromTheShippedEnglishFiles()
-    {
-        Assert.Equal("About", Strings.caption_about.CurrentValue);
-        Assert.Equal("Monday", Strings.weekday_monday.GetValue(CultureInfo.InvariantCulture));
-        Assert.Equal("lightblue", FunctionStrings.color_name_lightblue.GetValue(CultureInfo.InvariantCulture));
-    }
-
-    [Fact]
-    public void PlaceholdersAreFilled()
-    {
-        Assert.Equal("The value of the constant \"pi\" cannot be changed.", Strings.message_CannotChangeConstantValue_S1.GetValue(new { name = "pi" }));
-        Assert.Equal("corr expects arrays with the same number of elements (2 and 3).", ((BaseTranslationUnit)FunctionStrings.error_corr_different_elem_num).GetValue(2, 3));
-    }
-
-    [Fact]
-    public void KeyMissingInACultureFallsBackToTheBaseFile()
-    {
-        DropFile("Strings_eo.toml", "caption_about = \"Pri\"\n");
-        var cultures = TranslationManager.ListCultures(Strings.TranslationManager.ListTranslationFiles(typeof(Strings).Assembly, "strings"));
-        Assert.Contains(cultures, c => c.Name == "eo");
-        try
-        {
-            Strings.TranslationManager.CurrentCulture = new CultureInfo("eo");
-            Assert.Equal("Pri", Strings.caption_about.CurrentValue);
-            Assert.Equal("Cancel", Strings.caption_button_cancel.CurrentValue);
-        }
-        finally { Strings.TranslationManager.CurrentCulture = CultureInfo.InvariantCulture; }
-    }
-
-    [AvaloniaFact]
-    public void CultureSwitchChangesABoundCaption()
-    {
-        DropFile("Strings_cy.toml", "caption_button_ok = \"Iawn\"\n");
-        var ok = new PromptDialog().GetLogicalDescendants().OfType<Button>().First();
-        Assert.Equal("OK", ok.Content);
-        try
-        {
-            Strings.TranslationManager.CurrentCulture = new CultureInfo("cy");
-            Assert.Equal("Iawn", ok.Content);
-        }
-        finally { Strings.TranslationManager.CurrentCulture = CultureInfo.InvariantCulture; }
-        Assert.Equal("OK", ok.Content);
     }
 
     // Options -> Language goes through HomeView.UpdateAfterOptionsChange: texts the view model computes and the

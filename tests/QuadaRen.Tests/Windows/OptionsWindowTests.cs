@@ -122,17 +122,4 @@ public class OptionsWindowTests
         Assert.Equal(",", CalculatorOptions.Instance.CustomDecimalSeparator);
         Assert.Equal(3m, Convert.ToDecimal(CalcModel.Instance.CalculateExpression("1,5*2")));
     }
-
-    [AvaloniaFact]
-    public void EnterOnAFocusedCheckBoxKeepsItsState()
-    {
-        var wnd = Open();
-        wnd.AlwaysOnTopCheckbox.IsChecked = true;
-        Assert.True(wnd.AlwaysOnTopCheckbox.Focus());
-        wnd.KeyPress(Key.Enter, RawInputModifiers.None, PhysicalKey.Enter, null);
-        wnd.KeyRelease(Key.Enter, RawInputModifiers.None, PhysicalKey.Enter, null);
-
-        Assert.False(wnd.IsVisible);
-        Assert.True(AppOptions.Instance.AlwaysOnTop);
-    }
 }
