@@ -9,6 +9,7 @@ namespace QuadaRen.Base;
 public static class InstallationDetector
 {
     private const int APPMODEL_ERROR_NO_PACKAGE = 15700;
+    private const int ERROR_INSUFFICIENT_BUFFER = 122;
 
     [DllImport("kernel32.dll", CharSet = CharSet.Unicode)]
     private static extern int GetCurrentPackageFullName(
@@ -28,12 +29,12 @@ public static class InstallationDetector
             return false;
         }
 
-        if (result == 0)
+        if (result == 0 || result == ERROR_INSUFFICIENT_BUFFER)
         {
             return true;
         }
 
-        // Any other status, including a buffer-size error, is treated as not packaged.
+        // Any other status is treated as not packaged.
         return false;
     }
 }
