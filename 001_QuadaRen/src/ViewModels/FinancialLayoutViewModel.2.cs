@@ -1,6 +1,6 @@
 namespace QuadaRen.ViewModels
 {
-    public class FinancialLayoutViewModel : KeypadViewModelBase
+    public partial class FinancialLayoutViewModel : KeypadViewModelBase
     {
         public string ContentButtonPercent { get => ButtonsInverted ? "±%" : "% of"; }
 
