@@ -137,9 +137,9 @@ namespace QuadaRen.ViewModels
             {
                 if (value != AppOptions.MemorySidePanelVisible)
                 {
-                    // Captures the effective visibility before the change, using the cached field
-                    // rather than the option. The event further down compares against this value.
-                    bool previous = AppOptions.MemoryVisible && _memorySidePanelVisible;
+                    // Captures the effective visibility before the change, using the option
+                    // rather than the cached field. The event further down compares against this value.
+                    bool previous = AppOptions.MemoryVisible && AppOptions.MemorySidePanelVisible;
                     // Reloads the cached field from the option's old value before the option is
                     // overwritten. This keeps the field different from the new value, so the
                     // SetProperty call always raises PropertyChanged here.
@@ -179,9 +179,9 @@ namespace QuadaRen.ViewModels
                 if (value != AppOptions.HistorySidePanelVisible)
                 {
                     // Same sequence as the memory panel: take the old effective state from the
-                    // cached field, refresh the field from the old option, then store and notify
+                    // option, refresh the field from the old option, then store and notify
                     // the new value.
-                    bool previous = AppOptions.HistoryVisible && _historySidePanelVisible;
+                    bool previous = AppOptions.HistoryVisible && AppOptions.HistorySidePanelVisible;
                     _historySidePanelVisible = AppOptions.HistorySidePanelVisible;
                     AppOptions.HistorySidePanelVisible = value;
                     SetProperty(ref _historySidePanelVisible, value);
