@@ -54,6 +54,10 @@ namespace QuadaRen.ViewModels
 			OnPropertyChanged(nameof(ContentButtonNot));
 			OnPropertyChanged(nameof(ContentButtonDivMod));
 			OnPropertyChanged(nameof(ContentButtonShift));
+			OnPropertyChanged(nameof(PayloadButtonAnd));
+			OnPropertyChanged(nameof(PayloadButtonOr));
+			OnPropertyChanged(nameof(PayloadButtonXor));
+			OnPropertyChanged(nameof(PayloadButtonNot));
 		}
 
 		public ProgrammerLayoutViewModel() { }
