@@ -3,6 +3,6 @@ namespace QuadaRen.ViewModels;
 /// <summary>
 /// Uses every default from KeypadViewModelBase unchanged.
 /// </summary>
-public class StatisticsLayoutViewModel : KeypadViewModelBase
+public partial class StatisticsLayoutViewModel : KeypadViewModelBase
 {
 }
