@@ -4,7 +4,7 @@ using System;
 
 namespace QuadaRen.ViewModels
 {
-    public class ViewModelBase : ObservableObject
+    public partial class ViewModelBase : ObservableObject
     {
         public static bool CustomTitleBarVisible => OperatingSystem.IsWindows();
         /// <summary>
