@@ -958,7 +958,7 @@ public partial class HomeView : UserControl, IToastService
                     // We only calculate the result without comitting it to the history, because
                     // it may not yet be the final expression (as the user may be typing).
 
-                    if (await DoCalculateAsync(vm, expression, assignToAns: true))
+                    if (await DoCalculateAsync(vm, expression, assignToAns: false))
                     {
                         // The result is shown in clipboard form using the user's number format. A
                         // null text becomes an empty box.
