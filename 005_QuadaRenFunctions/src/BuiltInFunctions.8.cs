@@ -172,6 +172,8 @@ public partial class BuiltInFunctions
     internal static object? ImplFuncIsPrime(object valueObj, MathHelperOptions options)
     {
         // 0) Normalize: unwrap to BigInteger if needed
+        if (valueObj is ExtendedNumerics.BigDecimal bigDec)
+            valueObj = bigDec.WholeValue;
         if (valueObj is BigInteger bigInt)
         {
             // Negatives, 0 and 1 are rejected here before any narrowing.

@@ -35,6 +35,7 @@ public class FunctionLibraryTests
         Assert.Equal(6m, Num("GCD(-12; 18)"));
         Assert.Equal(true, Calc("IsPrime(18446744073709551557)"));
         Assert.Equal(false, Calc("IsPrime(170141183460469231731687303715884105729)"));
+        Assert.Equal(true, Calc("IsPrime(170141183460469231731687303715884105727.0)"));
         Assert.Throws<NCalcEvaluationException>(() => Calc("GCD(1.5; 2)"));
         // Midpoints go to even unless the third argument asks for away from zero; other values round to nearest.
         Assert.Equal(3m, Num("Round(2.7)"));
