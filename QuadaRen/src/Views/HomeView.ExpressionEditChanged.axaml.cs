@@ -76,7 +76,7 @@ namespace QuadaRen.Views
 
         // Only ExpressionEdit_PropertyChanged above is built from this file; HomeView.axaml.cs holds the
         // members below (see the README, "First-commit files that are not built").
-#if HOMEVIEW_2_2_DUPLICATES
+#if HOMEVIEW_DUPLICATE_MEMBERS
         private void VM_InsertTextRequested(object? sender, InsertTextRequestedArgs e)
         {
             string textToInsert = e.TextToInsert;
