@@ -16,7 +16,7 @@ using Xunit;
 
 namespace QuadaRen.Tests.Windows;
 
-// Issue 10: *.abcf files in the custom-functions folder are loaded at start (HomeViewModel.LoadCustomFunctionsAsync),
+// *.abcf files in the custom-functions folder are loaded at start (HomeViewModel.LoadCustomFunctionsAsync),
 // listed, described and callable; a broken file is logged with its line and column.
 public class CustomFunctionTests
 {

@@ -13,7 +13,7 @@ using Xunit;
 
 namespace QuadaRen.Tests.Windows;
 
-// Issue 11: the Options dialog loads every option, OK/Apply/Enter save them, Cancel keeps nothing.
+// The Options dialog loads every option, OK/Apply/Enter save them, Cancel keeps nothing.
 public class OptionsWindowTests
 {
     private static OptionsWindow Open()

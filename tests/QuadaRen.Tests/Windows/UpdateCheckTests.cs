@@ -12,7 +12,7 @@ using Xunit;
 
 namespace QuadaRen.Tests.Windows;
 
-// Issue 12: the update check against a local server on 127.0.0.1 (the UpdateCheckUrl setting).
+// The update check against a local server on 127.0.0.1 (the UpdateCheckUrl setting).
 public class UpdateCheckTests
 {
     private static async Task<(UpdateCheckResult result, VersionUpdateMessage? notice)> CheckAsync(
