@@ -235,14 +235,14 @@ public partial class CalcModel : ObservableObject
       {
          // The parser exception may wrap another parser exception that carries the position. Only
          // one level of wrapping is unwrapped.
-         var exp2 = exception;
-         if (exception.InnerException is NCalcParserException exception1)
+         var parserException = exception;
+         if (exception.InnerException is NCalcParserException innerParserException)
          {
-            exp2 = exception1;
+            parserException = innerParserException;
          }
 
-         LastErrorPosition = exp2.Position;
-         LastError = exp2.Message;
+         LastErrorPosition = parserException.Position;
+         LastError = parserException.Message;
       }
       catch (QuadaRenUserError exception)
       {
@@ -362,7 +362,7 @@ public partial class CalcModel : ObservableObject
 
       // Parameter names match regardless of case, using the current culture's rules.
       Dictionary<string, object?> varList = new(StringComparer.CurrentCultureIgnoreCase);
-      Expression exp2 = new(functionItem.FunctionExpression, ExpressionOptions, System.Globalization.CultureInfo.CurrentCulture)
+      Expression bodyExpression = new(functionItem.FunctionExpression, ExpressionOptions, System.Globalization.CultureInfo.CurrentCulture)
       {
          AdvancedOptions = _advancedOptions
       };
@@ -378,7 +378,7 @@ public partial class CalcModel : ObservableObject
       }
 
       // Only trailing parameters that the call omitted get defaults. A ValueExpression default is
-      // taken as is, and the listed node types are evaluated against exp2. Any other default
+      // taken as is, and the listed node types are evaluated against bodyExpression. Any other default
       // object is stored unchanged.
       if (mandatoryCount < parameterCount)
       {
@@ -391,39 +391,39 @@ public partial class CalcModel : ObservableObject
             }
             else if (defaultValue is TernaryExpression defaultTernaryExpression)
             {
-               defaultValue = new EvaluationVisitor(exp2).Visit(defaultTernaryExpression);
+               defaultValue = new EvaluationVisitor(bodyExpression).Visit(defaultTernaryExpression);
             }
             else if (defaultValue is BinaryExpression defaultBinaryExpression)
             {
-               defaultValue = new EvaluationVisitor(exp2).Visit(defaultBinaryExpression);
+               defaultValue = new EvaluationVisitor(bodyExpression).Visit(defaultBinaryExpression);
             }
             else if (defaultValue is UnaryExpression defaultUnaryExpression)
             {
-               defaultValue = new EvaluationVisitor(exp2).Visit(defaultUnaryExpression);
+               defaultValue = new EvaluationVisitor(bodyExpression).Visit(defaultUnaryExpression);
             }
             else if (defaultValue is FunctionCall defaultFunctionCall)
             {
-               defaultValue = new EvaluationVisitor(exp2).Visit(defaultFunctionCall);
+               defaultValue = new EvaluationVisitor(bodyExpression).Visit(defaultFunctionCall);
             }
             else if (defaultValue is Identifier defaultIdentifier)
             {
-               defaultValue = new EvaluationVisitor(exp2).Visit(defaultIdentifier);
+               defaultValue = new EvaluationVisitor(bodyExpression).Visit(defaultIdentifier);
             }
             else if (defaultValue is LogicalExpressionList defaultLogicalExpressionList)
             {
-               defaultValue = new EvaluationVisitor(exp2).Visit(defaultLogicalExpressionList);
+               defaultValue = new EvaluationVisitor(bodyExpression).Visit(defaultLogicalExpressionList);
             }
             else if (defaultValue is PercentExpression defaultPercentExpression)
             {
-               defaultValue = new EvaluationVisitor(exp2).Visit(defaultPercentExpression);
+               defaultValue = new EvaluationVisitor(bodyExpression).Visit(defaultPercentExpression);
             }
             else if (defaultValue is StatementSequence defaultStatementSequence)
             {
-               defaultValue = new EvaluationVisitor(exp2).Visit(defaultStatementSequence);
+               defaultValue = new EvaluationVisitor(bodyExpression).Visit(defaultStatementSequence);
             }
             else if (defaultValue is ExpressionGroup defaultExpressionGroup)
             {
-               defaultValue = new EvaluationVisitor(exp2).Visit(defaultExpressionGroup);
+               defaultValue = new EvaluationVisitor(bodyExpression).Visit(defaultExpressionGroup);
             }
             varList[functionItem.Parameters[i + resultRow].Name] = defaultValue;
          }
@@ -441,16 +441,16 @@ public partial class CalcModel : ObservableObject
          {
             args.Result = value;
          }
-         else if (varList.TryGetValue(name, out object? value2))
+         else if (varList.TryGetValue(name, out object? localValue))
          {
             // A stored Expression is evaluated at each read rather than once.
-            if (value2 is Expression exp)
+            if (localValue is Expression exp)
             {
                args.Result = exp.Evaluate();
             }
             else
             {
-               args.Result = value2;
+               args.Result = localValue;
             }
          }
          else
@@ -483,26 +483,23 @@ public partial class CalcModel : ObservableObject
       {
          // The main function handler is attached so the body can call "@", built-ins and user
          // functions, including itself.
-         exp2.EvaluateFunction += Expression_EvaluateFunction;
-         exp2.EvaluateParameter += EvHandler;
-         exp2.UpdateParameter += UpHandler;
+         bodyExpression.EvaluateFunction += Expression_EvaluateFunction;
+         bodyExpression.EvaluateParameter += EvHandler;
+         bodyExpression.UpdateParameter += UpHandler;
 
-         object? result = null;
-         result = exp2.Evaluate();
-         args.Result = result.ReduceNumericType();
+         args.Result = bodyExpression.Evaluate().ReduceNumericType();
       }
       finally
       {
-         exp2.EvaluateFunction -= Expression_EvaluateFunction;
-         exp2.EvaluateParameter -= EvHandler;
-         exp2.UpdateParameter -= UpHandler;
+         bodyExpression.EvaluateFunction -= Expression_EvaluateFunction;
+         bodyExpression.EvaluateParameter -= EvHandler;
+         bodyExpression.UpdateParameter -= UpHandler;
       }
    }
 
    internal object? GetVariable(string name)
    {
-      var memItem = PermanentMemory.FindItem(name);
-      return memItem?.Value;
+      return PermanentMemory.FindItem(name)?.Value;
    }
 
    internal void SetVariable(string name, object? value)
@@ -558,8 +555,7 @@ public partial class CalcModel : ObservableObject
    /// </summary>
    internal object? GetCurrentVariable(string name)
    {
-      var memItem = Memory.FindItem(name);
-      return memItem?.Value;
+      return Memory.FindItem(name)?.Value;
    }
 
    internal void SetCurrentVariable(string name, object? value)
@@ -589,21 +585,21 @@ public partial class CalcModel : ObservableObject
          // Byte lists need their own case because a byte[] is not an IList<object>.
          case IList<byte> byteArray:
             {
-               StringBuilder sbRb = new();
-               sbRb.Append('(');
+               StringBuilder sb = new();
+               sb.Append('(');
                foreach (byte item in byteArray)
                {
-                  sbRb.Append(GetValueAsText(item, formatParameters));
-                  sbRb.Append("; ");
+                  sb.Append(GetValueAsText(item, formatParameters));
+                  sb.Append("; ");
                }
 
                // Remove the last semicolon and space
-               if (sbRb.Length >= 2)
+               if (sb.Length >= 2)
                {
-                  sbRb.Remove(sbRb.Length - 2, 2);
+                  sb.Remove(sb.Length - 2, 2);
                }
-               sbRb.Append(')');
-               return sbRb.ToString();
+               sb.Append(')');
+               return sb.ToString();
             }
 
          case IList<object> list:
@@ -625,52 +621,52 @@ public partial class CalcModel : ObservableObject
                return sb.ToString();
             }
 
-         case NCalc.Domain.Vector vv:
+         case NCalc.Domain.Vector vector:
             {
-               var sbRsb = new StringBuilder();
-               sbRsb.Append('[');
-               foreach (BigDecimal comp in vv.Components)
+               var sb = new StringBuilder();
+               sb.Append('[');
+               foreach (BigDecimal comp in vector.Components)
                {
-                  sbRsb.Append(GetValueAsText(MathHelper.ReduceNumericType(comp), formatParameters));
-                  sbRsb.Append("; ");
+                  sb.Append(GetValueAsText(MathHelper.ReduceNumericType(comp), formatParameters));
+                  sb.Append("; ");
                }
 
                // Remove the last semicolon and space
-               if (sbRsb.Length >= 2)
+               if (sb.Length >= 2)
                {
-                  sbRsb.Remove(sbRsb.Length - 2, 2);
+                  sb.Remove(sb.Length - 2, 2);
                }
-               sbRsb.Append(']');
-               return sbRsb.ToString();
+               sb.Append(']');
+               return sb.ToString();
             }
 
-         case ComplexNumber cc:
+         case ComplexNumber complex:
             {
-               bool isRealNull = !cc.IsImaginary;
-               bool isImaginaryNull = !cc.IsReal;
+               bool hasRealPart = !complex.IsImaginary;
+               bool hasImaginaryPart = !complex.IsReal;
 
-               if (isRealNull)
+               if (hasRealPart)
                {
-                  if (isImaginaryNull)
+                  if (hasImaginaryPart)
                   {
-                     var sbRb = new StringBuilder();
-                     sbRb.Append(GetValueAsText(MathHelper.ReduceNumericType(cc.Real), formatParameters));
+                     var sb = new StringBuilder();
+                     sb.Append(GetValueAsText(MathHelper.ReduceNumericType(complex.Real), formatParameters));
                      // A '+' is added only for a non-negative imaginary part, because a negative
                      // one brings its own sign, e.g. 3 and -2 give "3-2i".
-                     if (!cc.Imaginary.IsNegative())
+                     if (!complex.Imaginary.IsNegative())
                      {
-                        sbRb.Append('+');
+                        sb.Append('+');
                      }
 
-                     sbRb.Append(GetValueAsText(MathHelper.ReduceNumericType(cc.Imaginary), formatParameters));
-                     sbRb.Append('i');
-                     return sbRb.ToString();
+                     sb.Append(GetValueAsText(MathHelper.ReduceNumericType(complex.Imaginary), formatParameters));
+                     sb.Append('i');
+                     return sb.ToString();
                   }
-                  return GetValueAsText(MathHelper.ReduceNumericType(cc.Real), formatParameters);
+                  return GetValueAsText(MathHelper.ReduceNumericType(complex.Real), formatParameters);
                }
                else
                { 
-                  return GetValueAsText(MathHelper.ReduceNumericType(cc.Imaginary), formatParameters) + "i";
+                  return GetValueAsText(MathHelper.ReduceNumericType(complex.Imaginary), formatParameters) + "i";
                }
             }
 
@@ -920,23 +916,23 @@ public partial class CalcModel : ObservableObject
       switch (value)
       {
          case BigDecimal big:
-            return GetFormattedFloatingPointPoint(big, formatParameters);
+            return GetFormattedFloatingPointValue(big, formatParameters);
 
          case decimal dec:
-            return GetFormattedFloatingPointPoint(dec, formatParameters);
+            return GetFormattedFloatingPointValue(dec, formatParameters);
 
          case float floatNum:
-            return GetFormattedFloatingPointPoint(floatNum, formatParameters);
+            return GetFormattedFloatingPointValue(floatNum, formatParameters);
 
          case double doubNum:
-            return GetFormattedFloatingPointPoint(doubNum, formatParameters);
+            return GetFormattedFloatingPointValue(doubNum, formatParameters);
 
          default:
             return string.Empty;
       }
    }
 
-   private string GetFormattedFloatingPointPoint<T>(T value, NumberFormatParameters formatParameters)
+   private string GetFormattedFloatingPointValue<T>(T value, NumberFormatParameters formatParameters)
    {
       return formatParameters.NumberResultFormat switch
       {
@@ -1123,7 +1119,7 @@ public partial class CalcModel : ObservableObject
    /// </summary>
    private string GetDecimalString<T>(T value, bool addGroupSeparators, NumberFormatParameters formatParameters)
    {
-      var culture = CultureInfo.CurrentCulture.NumberFormat;
+      var numberFormat = CultureInfo.CurrentCulture.NumberFormat;
       bool reuse = formatParameters.Target == FormatTarget.Reuse;
       int? decimals = formatParameters.NumberResultFormat switch
       {
@@ -1152,15 +1148,15 @@ public partial class CalcModel : ObservableObject
       if (formatParameters.Target == FormatTarget.Prettified)
          whole = formatParameters.InsertSeparator ? InsertSeparator(whole, formatParameters) : whole;
       else if (addGroupSeparators && !reuse)
-         whole = InsertSeparator(whole, new NumberFormatParameters { Target = FormatTarget.Prettified, CharsInGroup = 3, SeparatorChar = culture.NumberGroupSeparator.Length == 1 ? culture.NumberGroupSeparator[0] : ' ' });
-      string separator = reuse ? GetCurrentDecimalSeparator() : culture.NumberDecimalSeparator;
+         whole = InsertSeparator(whole, new NumberFormatParameters { Target = FormatTarget.Prettified, CharsInGroup = 3, SeparatorChar = numberFormat.NumberGroupSeparator.Length == 1 ? numberFormat.NumberGroupSeparator[0] : ' ' });
+      string separator = reuse ? GetCurrentDecimalSeparator() : numberFormat.NumberDecimalSeparator;
       if (separator.Length == 0)
-         separator = culture.NumberDecimalSeparator;
+         separator = numberFormat.NumberDecimalSeparator;
       text = (negative ? "-" : string.Empty) + whole + (fraction.Length > 0 ? separator + fraction : string.Empty);
       if (formatParameters.NumberResultFormat == NumberFormat.Percent)
-         return text + (reuse ? "%" : culture.PercentSymbol);
+         return text + (reuse ? "%" : numberFormat.PercentSymbol);
       if (formatParameters.NumberResultFormat == NumberFormat.Currency && !reuse)
-         return culture.CurrencyPositivePattern is 0 or 2 ? culture.CurrencySymbol + text : text + " " + culture.CurrencySymbol;
+         return numberFormat.CurrencyPositivePattern is 0 or 2 ? numberFormat.CurrencySymbol + text : text + " " + numberFormat.CurrencySymbol;
       return text;
    }
 
