@@ -143,7 +143,7 @@ public partial class BuiltInFunctions
         double fx = LabF(x / LabXn);
         // Reference white Y is 1, matching the XYZ scale above, so white gives L 100 and black
         // gives L 0.
-        double fy = LabF(y / 1.0);
+        double fy = LabF(y / LabYn);
         double fz = LabF(z / LabZn);
         double l = 116.0 * fy - 16.0;
         double a = 500.0 * (fx - fy);
@@ -157,7 +157,7 @@ public partial class BuiltInFunctions
         double fx = a / 500.0 + fy;
         double fz = fy - b / 200.0;
         double x = LabXn * LabFInv(fx);
-        double y = 1.0 * LabFInv(fy);
+        double y = LabYn * LabFInv(fy);
         double z = LabZn * LabFInv(fz);
         return (x, y, z);
     }
@@ -606,10 +606,10 @@ public partial class BuiltInFunctions
         int g = RequireColorChannel(oG, FunctionStrings.error_rgb_channel_must_be_integer.CurrentValue, FunctionStrings.error_rgb_channel_out_of_range.CurrentValue, options);
         int b = RequireColorChannel(oB, FunctionStrings.error_rgb_channel_must_be_integer.CurrentValue, FunctionStrings.error_rgb_channel_out_of_range.CurrentValue, options);
 
-        // flags holds an opaque ARGB colour, alpha 255.
-        long flags = PackArgb(255, r, g, b);
+        // argb holds an opaque ARGB colour, alpha 255.
+        long argb = PackArgb(255, r, g, b);
         bool asNumber = ExtractOptionalBoolean(arguments, 3, options, false);
-        return FormatColorOutput(flags, asNumber);
+        return FormatColorOutput(argb, asNumber);
     }
 
     private static object HandleFuncRgba(Expression[] arguments, MathHelperOptions options)

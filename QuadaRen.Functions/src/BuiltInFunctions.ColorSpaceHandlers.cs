@@ -73,8 +73,8 @@ public partial class BuiltInFunctions
 
         // Index 3 is the optional fourth argument allowed by the arity check. Its value only
         // changes how FormatColorOutput presents the packed color, not the color itself.
-        bool boolean = ExtractOptionalBoolean(arguments, 3, options);
-        return FormatColorOutput(result, boolean);
+        bool asNumber = ExtractOptionalBoolean(arguments, 3, options);
+        return FormatColorOutput(result, asNumber);
     }
 
     private static object HandleFuncToOklab(Expression[] arguments, MathHelperOptions options)
@@ -130,8 +130,8 @@ public partial class BuiltInFunctions
         // The result is always opaque, with alpha 255.
         long result = PackArgb(255, r, g, bVal);
 
-        bool boolean = ExtractOptionalBoolean(arguments, 3, options);
-        return FormatColorOutput(result, boolean);
+        bool asNumber = ExtractOptionalBoolean(arguments, 3, options);
+        return FormatColorOutput(result, asNumber);
     }
 
     private static object HandleFuncToLch(Expression[] arguments, MathHelperOptions options)
@@ -187,8 +187,8 @@ public partial class BuiltInFunctions
         (int r, int g, int bcomp) = LabToRgb(a, b, bVal);
         long result = PackArgb(255, r, g, bcomp);
 
-        bool boolean = ExtractOptionalBoolean(arguments, 3, options);
-        return FormatColorOutput(result, boolean);
+        bool asNumber = ExtractOptionalBoolean(arguments, 3, options);
+        return FormatColorOutput(result, asNumber);
     }
 
     private static object HandleFuncToOklch(Expression[] arguments, MathHelperOptions options)
@@ -244,8 +244,8 @@ public partial class BuiltInFunctions
         (int r, int g, int bcomp) = OklabToRgb(a, b, bVal);
         long result = PackArgb(255, r, g, bcomp);
 
-        bool boolean = ExtractOptionalBoolean(arguments, 3, options);
-        return FormatColorOutput(result, boolean);
+        bool asNumber = ExtractOptionalBoolean(arguments, 3, options);
+        return FormatColorOutput(result, asNumber);
     }
 
     private static object HandleFuncLighten(Expression[] arguments, MathHelperOptions options)
@@ -281,8 +281,8 @@ public partial class BuiltInFunctions
         long result = PackArgb(alpha, r2, g2, b2);
 
         // Index 2 is the optional third argument allowed by the arity check.
-        bool boolean = ExtractOptionalBoolean(arguments, 2, options);
-        return FormatColorOutput(result, boolean);
+        bool asNumber = ExtractOptionalBoolean(arguments, 2, options);
+        return FormatColorOutput(result, asNumber);
     }
 
     private static object HandleFuncDarken(Expression[] arguments, MathHelperOptions options)
@@ -315,8 +315,8 @@ public partial class BuiltInFunctions
         (int r2, int g2, int b2) = HslToRgb(hue, saturation, lightness);
         long result = PackArgb(alpha, r2, g2, b2);
 
-        bool boolean = ExtractOptionalBoolean(arguments, 2, options);
-        return FormatColorOutput(result, boolean);
+        bool asNumber = ExtractOptionalBoolean(arguments, 2, options);
+        return FormatColorOutput(result, asNumber);
     }
 
     private static object HandleFuncSaturate(Expression[] arguments, MathHelperOptions options)
@@ -348,8 +348,8 @@ public partial class BuiltInFunctions
         (int r2, int g2, int b2) = HslToRgb(hue, saturation, lightness);
         long result = PackArgb(alpha, r2, g2, b2);
 
-        bool boolean = ExtractOptionalBoolean(arguments, 2, options);
-        return FormatColorOutput(result, boolean);
+        bool asNumber = ExtractOptionalBoolean(arguments, 2, options);
+        return FormatColorOutput(result, asNumber);
     }
 
     private static object HandleFuncDesaturate(Expression[] arguments, MathHelperOptions options)
@@ -381,8 +381,8 @@ public partial class BuiltInFunctions
         (int r2, int g2, int b2) = HslToRgb(hue, saturation, lightness);
         long result = PackArgb(alpha, r2, g2, b2);
 
-        bool boolean = ExtractOptionalBoolean(arguments, 2, options);
-        return FormatColorOutput(result, boolean);
+        bool asNumber = ExtractOptionalBoolean(arguments, 2, options);
+        return FormatColorOutput(result, asNumber);
     }
 
     private static object HandleFuncRotateHue(Expression[] arguments, MathHelperOptions options)
@@ -417,8 +417,8 @@ public partial class BuiltInFunctions
         // Only the hue changes; saturation, lightness and alpha pass through.
         long result = PackArgb(alpha, r2, g2, b2);
 
-        bool boolean = ExtractOptionalBoolean(arguments, 2, options);
-        return FormatColorOutput(result, boolean);
+        bool asNumber = ExtractOptionalBoolean(arguments, 2, options);
+        return FormatColorOutput(result, asNumber);
     }
 
     private static object HandleFuncAlpha(Expression[] arguments, MathHelperOptions options)
@@ -448,8 +448,8 @@ public partial class BuiltInFunctions
         (_, int r, int g, int b) = UnpackArgb(rgbColor);
         // PackArgb takes alpha first, then r, g, b.
         long result = PackArgb(alpha, r, g, b);
-        bool boolean = ExtractOptionalBoolean(arguments, 2, options);
-        return FormatColorOutput(result, boolean);
+        bool asNumber = ExtractOptionalBoolean(arguments, 2, options);
+        return FormatColorOutput(result, asNumber);
     }
 
     private static object HandleFuncLerpColor(Expression[] arguments, MathHelperOptions options)
@@ -495,8 +495,8 @@ public partial class BuiltInFunctions
 
         long result = PackArgb(r, g, b, a);
         // Index 3 is the optional fourth argument allowed by the arity check.
-        bool boolean = ExtractOptionalBoolean(arguments, 3, options);
-        return FormatColorOutput(result, boolean);
+        bool asNumber = ExtractOptionalBoolean(arguments, 3, options);
+        return FormatColorOutput(result, asNumber);
     }
 
     private static object HandleFuncLerpColorLab(Expression[] arguments, MathHelperOptions options)
@@ -549,8 +549,8 @@ public partial class BuiltInFunctions
 
         long result = PackArgb(aChannel, r, g, bVal);
         // Index 3 is the optional fourth argument allowed by the arity check.
-        bool boolean = ExtractOptionalBoolean(arguments, 3, options);
-        return FormatColorOutput(result, boolean);
+        bool asNumber = ExtractOptionalBoolean(arguments, 3, options);
+        return FormatColorOutput(result, asNumber);
     }
 
     private static object HandleFuncLerpColorOklab(Expression[] arguments, MathHelperOptions options)
@@ -601,8 +601,8 @@ public partial class BuiltInFunctions
         int aChannel = ClampByte((int)Math.Round(alhs + (arhs - alhs) * alpha));
 
         long result = PackArgb(aChannel, r, g, bVal);
-        bool boolean = ExtractOptionalBoolean(arguments, 3, options);
-        return FormatColorOutput(result, boolean);
+        bool asNumber = ExtractOptionalBoolean(arguments, 3, options);
+        return FormatColorOutput(result, asNumber);
     }
 
     /// <summary>

@@ -140,12 +140,12 @@ public partial class BuiltInFunctions {
             throw new NCalcEvaluationException(string.Format(FunctionStrings.error_convert_unrecognized_to_tpl.CurrentValue, toUnit));
         }
 
-        UnitOfMeasurementGroup measureGroup1 = ConversionData.FindGroup(fromUnit);
-        UnitOfMeasurementGroup measureGroup2 = ConversionData.FindGroup(toUnit);
-        if (measureGroup1 == UnitOfMeasurementGroup.None) {
+        UnitOfMeasurementGroup fromGroup = ConversionData.FindGroup(fromUnit);
+        UnitOfMeasurementGroup toGroup = ConversionData.FindGroup(toUnit);
+        if (fromGroup == UnitOfMeasurementGroup.None) {
             throw new NCalcEvaluationException(FunctionStrings.error_convert_unrecognized_from.CurrentValue);
         }
-        if (measureGroup2 == UnitOfMeasurementGroup.None) {
+        if (toGroup == UnitOfMeasurementGroup.None) {
             throw new NCalcEvaluationException(FunctionStrings.error_convert_unrecognized_to.CurrentValue);
         }
 
@@ -156,89 +156,89 @@ public partial class BuiltInFunctions {
             return value;
         }
 
-        if (measureGroup1 != measureGroup2) {
+        if (fromGroup != toGroup) {
             throw new NCalcEvaluationException(FunctionStrings.error_convert_from_to_no_match.CurrentValue);
         }
 
         object result = null;
-        ConversionFunction? sel = null;
+        ConversionFunction? directConversion = null;
         try {
             // First throws when nothing matches, and the catch-all turns that, or any other
             // exception raised here, into "no direct formula", which moves on to the multi-step
             // search.
-            sel = ConversionData.ConversionFunctionMap[measureGroup1].First(x => (int)x.FromUnit == fromUnit && (int)x.ToUnit == toUnit);
+            directConversion = ConversionData.ConversionFunctionMap[fromGroup].First(x => (int)x.FromUnit == fromUnit && (int)x.ToUnit == toUnit);
         } catch {
-            sel = null;
+            directConversion = null;
         }
-        if (sel == null) {
+        if (directConversion == null) {
 
             // Not a direct conversion. Either two-step conversion or three-step conversion must be tried.
             // Those conversions are currently hardcoded, since this is a simple one, and it reduces the
             // number of mathematical expressions. Hardcoded algorithm might be interpreted as expression,
             // but would be more troublesome to optimize, making it prone to bugs during the development.
 
-            var steps1 = ConversionData.ConversionFunctionMap[measureGroup1].FindAll(x => (int)x.FromUnit == fromUnit);
+            var stepsFromSource = ConversionData.ConversionFunctionMap[fromGroup].FindAll(x => (int)x.FromUnit == fromUnit);
             // The two-step search takes the first formula out of fromUnit, in list order, whose
             // target unit has a formula into toUnit. For example, with A->B and A->C listed in
             // that order and both B->T and C->T present, A->B->T is used. Reordering the
             // conversion table can therefore change which path runs.
-            ConversionFunction? sel1 = null;
-            ConversionFunction? sel2 = null;
-            foreach (var function in steps1) {
+            ConversionFunction? firstStep = null;
+            ConversionFunction? lastStep = null;
+            foreach (var function in stepsFromSource) {
                 try {
-                    sel2 = ConversionData.ConversionFunctionMap[measureGroup1].First(x => x.FromUnit == function.ToUnit && (int)x.ToUnit == toUnit);
+                    lastStep = ConversionData.ConversionFunctionMap[fromGroup].First(x => x.FromUnit == function.ToUnit && (int)x.ToUnit == toUnit);
                 } catch {
-                    sel2 = null;
+                    lastStep = null;
                 }
-                if (sel2 != null) {
-                    sel1 = function;
+                if (lastStep != null) {
+                    firstStep = function;
                     break;
                 }
             }
 
-            if (sel1 != null && sel2 != null) {
-                result = RunConversion(sel1.Value.Expression, value);
+            if (firstStep != null && lastStep != null) {
+                result = RunConversion(firstStep.Value.Expression, value);
                 if (result == null) {
                     // A null from an intermediate step returns null at once instead of feeding
                     // null into the next formula.
                     return null;
                 }
-                result = RunConversion(sel2.Value.Expression, result);
+                result = RunConversion(lastStep.Value.Expression, result);
             } else {
                 // Three steps is the deepest search; a unit pair that needs four or more formulas
                 // ends in the error below. The first working from->a->b->to path found in list
                 // order wins.
-                ConversionFunction? sel3 = null;
-                foreach (var function_a in steps1) {
-                    var substeps = ConversionData.ConversionFunctionMap[measureGroup1].FindAll(x => x.FromUnit == function_a.ToUnit);
+                ConversionFunction? middleStep = null;
+                foreach (var function_a in stepsFromSource) {
+                    var substeps = ConversionData.ConversionFunctionMap[fromGroup].FindAll(x => x.FromUnit == function_a.ToUnit);
                     foreach (var function_b in substeps) {
                         try {
-                            sel2 = ConversionData.ConversionFunctionMap[measureGroup1].First(x => x.FromUnit == function_b.ToUnit && (int)x.ToUnit == toUnit);
+                            lastStep = ConversionData.ConversionFunctionMap[fromGroup].First(x => x.FromUnit == function_b.ToUnit && (int)x.ToUnit == toUnit);
                         } catch {
-                            sel2 = null;
+                            lastStep = null;
                         }
-                        if (sel2 != null) {
-                            sel1 = function_a;
-                            sel3 = function_b;
+                        if (lastStep != null) {
+                            firstStep = function_a;
+                            middleStep = function_b;
                             break;
                         }
                     }
                     // Stop the outer loop as soon as the inner loop has found a full path, so the
                     // earliest path in list order is kept.
-                    if(sel1 != null) {
+                    if(firstStep != null) {
                         break;
                     }
                 }
-                if (sel1 != null && sel3 != null && sel2 != null) {
-                    result = RunConversion(sel1.Value.Expression, value);
+                if (firstStep != null && middleStep != null && lastStep != null) {
+                    result = RunConversion(firstStep.Value.Expression, value);
                     if (result == null) {
                         return null;
                     }
-                    result = RunConversion(sel3.Value.Expression, result);
+                    result = RunConversion(middleStep.Value.Expression, result);
                     if (result == null) {
                         return null;
                     }
-                    result = RunConversion(sel2.Value.Expression, result);
+                    result = RunConversion(lastStep.Value.Expression, result);
                 }
             }
 
@@ -250,7 +250,7 @@ public partial class BuiltInFunctions {
                     ConversionData.FindUnitName(fromUnit), ConversionData.FindUnitName(toUnit)));
             }
         } else {
-            result = RunConversion(sel.Value.Expression, value);
+            result = RunConversion(directConversion.Value.Expression, value);
         }
 
         if (result == null) {
@@ -475,8 +475,7 @@ public partial class BuiltInFunctions {
             throw new NCalcEvaluationException(FunctionStrings.error_corr_zero_variance.CurrentValue);
         }
 
-        var result1 = MathHelper.Divide(numerator, denoms, true, options);
-        return result1;
+        return MathHelper.Divide(numerator, denoms, true, options);
     }
 
 
@@ -612,10 +611,8 @@ public partial class BuiltInFunctions {
         object meany = (double)0;
         // Both sums are built in one pass; the equal-length check above keeps y[i] in range.
         for(int i = 0; i < count; i++) {
-            var ix = x[i];
-            meanx = MathHelper.Add(meanx, ix, false, options);
-            var iy = y[i];
-            meany = MathHelper.Add(meany, iy, false, options);
+            meanx = MathHelper.Add(meanx, x[i], false, options);
+            meany = MathHelper.Add(meany, y[i], false, options);
         }
         meanx = MathHelper.Divide(meanx, count, false, options);
         meany = MathHelper.Divide(meany, count, false, options);

@@ -118,8 +118,7 @@ public partial class BuiltInFunctions
 
                 // F'(irr) part: sum( -period * value / (1 + irr)^(period+1) )
                 object factor = MathHelper.Multiply(-(double)t, b, true, options);
-                double t_one = 1.0;
-                var expPerm = t + t_one;
+                var expPerm = t + 1.0;
                 var tPer = MathHelper.Pow(oneplus_irr, expPerm, false, options);
                 var d = MathHelper.Divide(factor, tPer, false, options);
 
@@ -259,9 +258,8 @@ public partial class BuiltInFunctions
         if (gcd == BigInteger.Zero) return 0L; // Both are 0
 
         // (aVal / gcd) * bVal avoids a larger intermediate product
-        BigInteger temp = (aVal / gcd) * bVal;
         // The sign is dropped, so LCM(-4, 6) is 12.
-        BigInteger lcmVal = BigInteger.Abs(temp);
+        BigInteger lcmVal = BigInteger.Abs((aVal / gcd) * bVal);
 
         // Check against long bounds to return primitive if possible
         if (lcmVal >= long.MinValue && lcmVal <= long.MaxValue)
@@ -704,16 +702,16 @@ public partial class BuiltInFunctions
 
         // n! / ( r! * (n - r)! )
         var num = MathHelper.Factorial(n, 1, options);
-        var numR = MathHelper.Factorial(r, 1, options);
-        var numR2 = MathHelper.Subtract(n, r, false, options);
+        var rFactorial = MathHelper.Factorial(r, 1, options);
+        var nMinusR = MathHelper.Subtract(n, r, false, options);
 
-        if (numR2 is null)
+        if (nMinusR is null)
             return null;
 
-        var den = MathHelper.Factorial(numR2, 1, options);
+        var den = MathHelper.Factorial(nMinusR, 1, options);
 
         // Example: nCr(5, 2) = 120 / (2 * 6) = 10.
-        return MathHelper.Divide(num, MathHelper.Multiply(numR, den, false, options), false, options);
+        return MathHelper.Divide(num, MathHelper.Multiply(rFactorial, den, false, options), false, options);
     }
 
     private static object? HandleFuncNorm(Expression[] arguments, MathHelperOptions options)
@@ -975,12 +973,12 @@ public partial class BuiltInFunctions
 
         // n! / ( (n - r)! )
         var num = MathHelper.Factorial(n, 1, options);
-        var numR2 = MathHelper.Subtract(n, r, false, options);
+        var nMinusR = MathHelper.Subtract(n, r, false, options);
 
-        if (numR2 is null)
+        if (nMinusR is null)
             return null;
 
-        var den = MathHelper.Factorial(numR2, 1, options);
+        var den = MathHelper.Factorial(nMinusR, 1, options);
 
         // Example: nPr(5, 2) = 120 / 3! = 120 / 6 = 20.
         return MathHelper.Divide(num, den, false, options);

@@ -257,10 +257,9 @@ public partial class BuiltInFunctions
         var weight = rank - lowerRank;
 
         // res = lowerValue + (upperValue - lowerValue) * weight
-        var differenv = MathHelper.Subtract(upperValue, lowerValue, false, options);
-        var multv = MathHelper.Multiply(weight, differenv, false, options);
-        var res = MathHelper.Add( lowerValue, multv, true, options);
-        return res;
+        var difference = MathHelper.Subtract(upperValue, lowerValue, false, options);
+        var weightedDifference = MathHelper.Multiply(weight, difference, false, options);
+        return MathHelper.Add( lowerValue, weightedDifference, true, options);
     }
     #endregion
     #region "PMT"

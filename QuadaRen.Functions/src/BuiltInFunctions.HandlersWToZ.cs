@@ -62,61 +62,60 @@ public partial class BuiltInFunctions
         {
             throw new NCalcEvaluationException(FunctionStrings.error_wa_wrong_arg.CurrentValue);
         }
-        EvaluationVisitor evaluationVisitor = new(arguments[0]);
-        EvaluationVisitor evaluationVisitor2 = new(arguments[1]);
-        List<object>? list = evaluationVisitor.Visit(valuesExpr) as List<object>;
-        List<object>? list2 = evaluationVisitor2.Visit(weightsExpr) as List<object>;
-        if (list == null)
+        EvaluationVisitor valuesVisitor = new(arguments[0]);
+        EvaluationVisitor weightsVisitor = new(arguments[1]);
+        List<object>? values = valuesVisitor.Visit(valuesExpr) as List<object>;
+        List<object>? weights = weightsVisitor.Visit(weightsExpr) as List<object>;
+        if (values == null)
         {
             throw new NCalcEvaluationException(FunctionStrings.error_wa_wrong_arg.CurrentValue);
         }
-        if (list2 == null)
+        if (weights == null)
         {
             throw new NCalcEvaluationException(FunctionStrings.error_wa_wrong_arg.CurrentValue);
         }
         // The error message reports both lengths so the user sees which list is longer.
-        int count = list.Count;
-        int count2 = list2.Count;
-        if (count != count2)
+        int valueCount = values.Count;
+        int weightCount = weights.Count;
+        if (valueCount != weightCount)
         {
-            throw new NCalcEvaluationException(FunctionStrings.error_wa_different_elem_num.GetValue(count, count2));
+            throw new NCalcEvaluationException(FunctionStrings.error_wa_different_elem_num.GetValue(valueCount, weightCount));
         }
-        foreach (object value2 in list)
+        foreach (object value in values)
         {
-            if (!MathHelper.IsBoxedNumberOrBigNumber(value2))
+            if (!MathHelper.IsBoxedNumberOrBigNumber(value))
             {
                 throw new NCalcEvaluationException(FunctionStrings.error_wa_not_number_in_arg.GetValue("values"));
             }
         }
-        foreach (object value3 in list2)
+        foreach (object weight in weights)
         {
-            if (!MathHelper.IsBoxedNumberOrBigNumber(value3))
+            if (!MathHelper.IsBoxedNumberOrBigNumber(weight))
             {
                 throw new NCalcEvaluationException(FunctionStrings.error_wa_not_number_in_arg.GetValue("weights"));
             }
         }
         // Both sums start at double zero, and MathHelper decides the result type as values are
         // added.
-        int num = count;
-        object val = 0.0;
-        object val2 = 0.0;
-        for (int i = 0; i < num; i++)
+        object weightedSum = 0.0;
+        object weightSum = 0.0;
+        for (int i = 0; i < valueCount; i++)
         {
-            object left = list[i];
-            object right = list2[i];
-            object boxedInput = MathHelper.Multiply(left, right, centralDecimal: true, options);
-            val = MathHelper.Add(val, boxedInput, centralDecimal: false, options);
-            val2 = MathHelper.Add(val2, right, centralDecimal: false, options);
+            object left = values[i];
+            object right = weights[i];
+            object weightedValue = MathHelper.Multiply(left, right, centralDecimal: true, options);
+            weightedSum = MathHelper.Add(weightedSum, weightedValue, centralDecimal: false, options);
+            weightSum = MathHelper.Add(weightSum, right, centralDecimal: false, options);
         }
         // The sum must be nonzero, not positive. Weights (-1, -1) sum to -2, and their negation 2
         // passes. A null result from IsBoxedPositiveNumber counts as not positive, so the sum is
         // rejected.
-        object negatedWeightSum = MathHelper.Subtract(0.0, val2, centralDecimal: false, options);
-        if (!MathHelper.IsBoxedPositiveNumber(val2).GetValueOrDefault() && !MathHelper.IsBoxedPositiveNumber(negatedWeightSum).GetValueOrDefault())
+        object negatedWeightSum = MathHelper.Subtract(0.0, weightSum, centralDecimal: false, options);
+        if (!MathHelper.IsBoxedPositiveNumber(weightSum).GetValueOrDefault() && !MathHelper.IsBoxedPositiveNumber(negatedWeightSum).GetValueOrDefault())
         {
             throw new NCalcEvaluationException(FunctionStrings.error_wa_zero_weight_sum.CurrentValue);
         }
-        return MathHelper.Divide(val, val2, centralDecimal: true, options);
+        return MathHelper.Divide(weightedSum, weightSum, centralDecimal: true, options);
     }
 
     public static object HandleFuncWeekDay(NCalc.Expression[] arguments, MathHelperOptions options)
@@ -179,8 +178,7 @@ public partial class BuiltInFunctions
         }
         // (value - mean) / standardDeviation. For example, 70, 50, 10 give 2.
         object input = MathHelper.Subtract(boxedValue, boxedMean, centralDecimal: false, options);
-        object obj = MathHelper.Divide(input, boxedStandardDeviation, centralDecimal: true, options);
-        return obj;
+        return MathHelper.Divide(input, boxedStandardDeviation, centralDecimal: true, options);
     }
 
     /// <summary>
