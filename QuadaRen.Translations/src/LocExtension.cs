@@ -1,5 +1,5 @@
-// {loc:Loc key}, used by Views/AboutView.axaml; no file of the first commit defines it. Written from its callers:
-// the caption of that key in Strings, following the current language like {tl:Translate ...}.
+// {loc:Loc key}, used by Views/AboutView.axaml: the caption of that key in Strings, following the current
+// language like {tl:Translate ...}.
 using System;
 using Avalonia.Markup.Xaml;
 using Tlumach.Avalonia;

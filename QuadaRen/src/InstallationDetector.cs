@@ -36,7 +36,7 @@ public static class InstallationDetector
         if (result == HRESULT_ERROR_INSUFFICIENT_BUFFER
             || result == ERROR_INSUFFICIENT_BUFFER)
         {
-            sb = new StringBuilder((int)length);
+            sb = new StringBuilder(length);
             result = GetCurrentPackageFullName(ref length, sb);
         }
 
@@ -66,7 +66,7 @@ public static class InstallationDetector
         if (result == HRESULT_ERROR_INSUFFICIENT_BUFFER
             || result == ERROR_INSUFFICIENT_BUFFER)
         {
-            sb = new StringBuilder((int)length);
+            sb = new StringBuilder(length);
             result = GetCurrentPackageFullName(ref length, sb);
         }
 

@@ -16,11 +16,11 @@ namespace QuadaRen.Models
                 return null;
             }
 
-            string ln = name.ToLower();
+            string lowerName = name.ToLower();
 
             foreach(MemoryItem item in Items)
             {
-                if(item.Name.ToLower().Equals(ln))
+                if(item.Name.ToLower().Equals(lowerName))
                 {
                     return item;
                 }
@@ -38,13 +38,13 @@ namespace QuadaRen.Models
                 return -1;
             }
 
-            string ln = name.ToLowerInvariant();
+            string lowerName = name.ToLowerInvariant();
 
             int count = Count;
 
             for(int i = 0; i < count; i++)
             {
-                if(Items[i].Name.ToLower().Equals(ln))
+                if(Items[i].Name.ToLower().Equals(lowerName))
                 {
                     return i;
                 }
@@ -71,12 +71,12 @@ namespace QuadaRen.Models
             }
 
             ix = -1;
-            string ln = name.ToLowerInvariant();
+            string lowerName = name.ToLowerInvariant();
             for(int i = 0; i < Count; i++)
             {
                 // Culture-sensitive compare of the lowered name. Example: with "a" and "c",
                 // Set("B") inserts at index 1; with no later name, the item is appended.
-                if(ln.CompareTo(Items[i].Name) < 0)
+                if(lowerName.CompareTo(Items[i].Name) < 0)
                 {
                     ix = i;
                     break;

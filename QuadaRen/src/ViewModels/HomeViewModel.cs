@@ -784,8 +784,8 @@ namespace QuadaRen.ViewModels {
                 }) ?? string.Empty;
                 var displayResult = resultText;
                 if (AppOptions.TrackHistory) {
-                    string? altResultText = null;
-                    string? altResultText2 = null;
+                    string? hexResultText = null;
+                    string? decimalResultText = null;
                     // The else-if belongs to the inner if. A decimal result that fits in hex gets
                     // its hex text appended in parentheses. A non-decimal result gets its decimal
                     // text appended. A decimal result that cannot be shown in hex gets nothing
@@ -793,20 +793,20 @@ namespace QuadaRen.ViewModels {
                     if(AppOptions.ShowHexOrDecResultInHistory)
                         if(AppOptions.NumberResultFormat == NumberFormat.Decimal
                         && CalcModel.Instance.CanRepresentAsHex(CalcModel.Instance.LastResult)) {
-                            altResultText = CalcModel.Instance.GetLastResultAsText(new NumberFormatParameters() {
+                            hexResultText = CalcModel.Instance.GetLastResultAsText(new NumberFormatParameters() {
                                 Target = AppOptions.HistoryValueFormat,
                                 NumberResultFormat = NumberFormat.Hex
                             });
                             // Include hex along with decimal in history if it's possible to represent decimal value in hex.
-                            if(!string.IsNullOrEmpty(altResultText))
-                                displayResult += $" ( {altResultText} ) ";
+                            if(!string.IsNullOrEmpty(hexResultText))
+                                displayResult += $" ( {hexResultText} ) ";
                         } else if (AppOptions.NumberResultFormat != NumberFormat.Decimal) {
-                            altResultText2 = CalcModel.Instance.GetLastResultAsText(new NumberFormatParameters() {
+                            decimalResultText = CalcModel.Instance.GetLastResultAsText(new NumberFormatParameters() {
                                 Target = AppOptions.HistoryValueFormat,
                                 NumberResultFormat = NumberFormat.Decimal
                             });
-                            if(!string.IsNullOrEmpty(altResultText2))
-                                displayResult += $" ( {altResultText2} ) ";
+                            if(!string.IsNullOrEmpty(decimalResultText))
+                                displayResult += $" ( {decimalResultText} ) ";
                         }
                     // New entries go to index 0, so the history list and the saved file hold the
                     // newest entry first.

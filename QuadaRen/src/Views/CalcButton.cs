@@ -1,5 +1,4 @@
-// CalcButton: the keypad key the five layouts (Views/*Layout.axaml) and HomeViewModel.EnterText use;
-// no file of the first commit defines it. Written from its callers.
+// CalcButton: the keypad key the five layouts (Views/*Layout.axaml) and HomeViewModel.EnterText use.
 using System;
 using System.ComponentModel;
 using Avalonia.Controls;

@@ -26,7 +26,7 @@ public partial class HomeView : UserControl, IToastService
 	{
 		// MC button drop-down
 
-		if (ButtonMemoryClear.Flyout is MenuFlyout menuFlyout1)
+		if (ButtonMemoryClear.Flyout is MenuFlyout clearFlyout)
 		{
 			// Cells are numbered 0 to 9. The digit character is both the menu label suffix and the
 			// command parameter.
@@ -34,7 +34,7 @@ public partial class HomeView : UserControl, IToastService
 			{
 				string s = ((char)('0' + i)).ToString();
 
-				menuFlyout1.Items.Add(new MenuItem
+				clearFlyout.Items.Add(new MenuItem
 				{
 					Header = string.Join(' ', Strings.caption_action_menu_cell, s),
 					Command = vm.MemoryClearCommand,
@@ -45,13 +45,13 @@ public partial class HomeView : UserControl, IToastService
 
 
 		// MS button drop-down
-		if (ButtonMemorySet.Flyout is MenuFlyout menuFlyout2)
+		if (ButtonMemorySet.Flyout is MenuFlyout setFlyout)
 		{
 			for (int i = 0; i <= 9; i++)
 			{
 				string s = ((char)('0' + i)).ToString();
 
-				menuFlyout2.Items.Add(new MenuItem
+				setFlyout.Items.Add(new MenuItem
 				{
 					Header = string.Join(' ', Strings.caption_action_menu_cell, s),
 					Command = vm.MemorySetCommand,
@@ -61,13 +61,13 @@ public partial class HomeView : UserControl, IToastService
 		}
 
 		// MR button drop-down
-		if (ButtonMemoryRead.Flyout is MenuFlyout menuFlyout3)
+		if (ButtonMemoryRead.Flyout is MenuFlyout readFlyout)
 		{
 			for (int i = 0; i <= 9; i++)
 			{
 				string s = ((char)('0' + i)).ToString();
 
-				menuFlyout3.Items.Add(new MenuItem
+				readFlyout.Items.Add(new MenuItem
 				{
 					Header = string.Join(' ', Strings.caption_action_menu_cell, s),
 					Command = vm.MemoryReadCommand,
@@ -77,13 +77,13 @@ public partial class HomeView : UserControl, IToastService
 		}
 
 		// M+ button drop-down
-		if (ButtonMemoryPlus.Flyout is MenuFlyout menuFlyout4)
+		if (ButtonMemoryPlus.Flyout is MenuFlyout plusFlyout)
 		{
 		for (int i = 0; i <= 9; i++)
 			{
 				string s = ((char)('0' + i)).ToString();
 
-					menuFlyout4.Items.Add(new MenuItem
+					plusFlyout.Items.Add(new MenuItem
 					{
 						Header = string.Join(' ', Strings.caption_action_menu_cell, s),
 					Command = vm.MemoryPlusCommand,
@@ -93,13 +93,13 @@ public partial class HomeView : UserControl, IToastService
 		}
 
 		// M- button drop-down
-		if (ButtonMemoryMinus.Flyout is MenuFlyout menuFlyout5)
+		if (ButtonMemoryMinus.Flyout is MenuFlyout minusFlyout)
 		{
 			for (int i = 0; i <= 9; i++)
 			{
 				string s = ((char)('0' + i)).ToString();
 
-					menuFlyout5.Items.Add(new MenuItem
+					minusFlyout.Items.Add(new MenuItem
 					{
 						Header = string.Join(' ', Strings.caption_action_menu_cell, s),
 					Command = vm.MemoryMinusCommand,
@@ -129,21 +129,21 @@ public partial class HomeView : UserControl, IToastService
 	{
 		if (DataContext is HomeViewModel vm)
 		{
-			FunctionInfoViewModel? vm2;
+			FunctionInfoViewModel? infoVm;
 
 			// The dialog view model is created once on first use and reused afterwards.
 			if (FunctionInfoDialog.DataContext == null)
 			{
-				vm2 = new FunctionInfoViewModel();
-				FunctionInfoDialog.DataContext = vm2;
+				infoVm = new FunctionInfoViewModel();
+				FunctionInfoDialog.DataContext = infoVm;
 			}
 			else
-				vm2 = (FunctionInfoViewModel)FunctionInfoDialog.DataContext;
+				infoVm = (FunctionInfoViewModel)FunctionInfoDialog.DataContext;
 
-			vm2.Item = e.Item;
+			infoVm.Item = e.Item;
 			// The closed handler unsubscribes itself, so subscribing on each display adds one
 			// handler per opening.
-			vm2.FunctionInfoClosed += FunctionInfo_Closed;
+			infoVm.FunctionInfoClosed += FunctionInfo_Closed;
 			vm.IsFunctionInfoVisible = true;
 		}
 	}
@@ -152,8 +152,8 @@ public partial class HomeView : UserControl, IToastService
 	{
 		if (DataContext is HomeViewModel vm)
 		{
-			if (sender is FunctionInfoViewModel vm2)
-				vm2.FunctionInfoClosed -= FunctionInfo_Closed;
+			if (sender is FunctionInfoViewModel infoVm)
+				infoVm.FunctionInfoClosed -= FunctionInfo_Closed;
 
 			vm.IsFunctionInfoVisible = false;
 		}
@@ -163,19 +163,19 @@ public partial class HomeView : UserControl, IToastService
 	{
 		if (DataContext is HomeViewModel vm)
 		{
-			PromptDialogViewModel? vm2;
+			PromptDialogViewModel? promptVm;
 
 			if (TextEditDialog.DataContext == null)
 			{
-				vm2 = new PromptDialogViewModel();
-				TextEditDialog.DataContext = vm2;
+				promptVm = new PromptDialogViewModel();
+				TextEditDialog.DataContext = promptVm;
 			}
 			else
-				vm2 = (PromptDialogViewModel)TextEditDialog.DataContext;
+				promptVm = (PromptDialogViewModel)TextEditDialog.DataContext;
 
-			vm2.Prompt = Strings.caption_history_item_comment;
-			vm2.Input = e.Item.Comment;
-			vm2.PromptComplete += VM_PromptComplete;
+			promptVm.Prompt = Strings.caption_history_item_comment;
+			promptVm.Input = e.Item.Comment;
+			promptVm.PromptComplete += VM_PromptComplete;
 			// The edited history item is kept so VM_PromptComplete knows which comment to update.
 			_historyItemToEdit = e.Item;
 			vm.IsTextEditDialogVisible = true;
@@ -507,16 +507,16 @@ public partial class HomeView : UserControl, IToastService
 
 	private void UpdateMultiFormatPanel(bool clear)
 	{
-		bool clear2 = clear;
+		bool shouldClear = clear;
 
 		// Any result that is not a number, such as a string or boolean, clears all four format
 		// boxes.
 		if (!MathHelper.IsBoxedNumberOrBigNumber(CalcModel.Instance.LastResult))
-			clear2 = true;
+			shouldClear = true;
 
 		object? value = CalcModel.Instance.LastResult;
 
-		if ((value == null) || clear2)
+		if ((value == null) || shouldClear)
 		{
 			// clear boxes
 

@@ -75,7 +75,7 @@ namespace QuadaRen.Views
         }
 
         // Only ExpressionEdit_PropertyChanged above is built from this file; HomeView.axaml.cs holds the
-        // members below (see the README, "First-commit files that are not built").
+        // members below (see the README, "Files that are not built").
 #if HOMEVIEW_DUPLICATE_MEMBERS
         private void VM_InsertTextRequested(object? sender, InsertTextRequestedArgs e)
         {

@@ -23,7 +23,6 @@ namespace QuadaRen.Views;
 public partial class HomeView : UserControl, IToastService
 {
 	#region Construction
-	// No fragment of the first commit held the constructor, Instance, these fields or DisplayToast.
 	private readonly NavigationService? _nav;
 	private bool _updatingText;
 	// True while the edit holds no appended " = result" that typing could trim.
@@ -696,20 +695,20 @@ public partial class HomeView : UserControl, IToastService
 		}
 
 		// Update properties of the view model
-		if (DataContext is HomeViewModel vm1)
+		if (DataContext is HomeViewModel homeVm)
 		{
-			vm1.UpdateAfterOptionsChange();
-			FunctionListBox.ItemsSource = AppOptions.Instance.FunctionListVisible ? vm1.VisibleFunctionDescriptions : null;
+			homeVm.UpdateAfterOptionsChange();
+			FunctionListBox.ItemsSource = AppOptions.Instance.FunctionListVisible ? homeVm.VisibleFunctionDescriptions : null;
 			// Column 4 takes the remaining width only while the settings button is visible.
-			TopButtonRow.ColumnDefinitions[4].Width = vm1.SettingsButtonVisible ? GridLength.Star : GridLength.Auto;
+			TopButtonRow.ColumnDefinitions[4].Width = homeVm.SettingsButtonVisible ? GridLength.Star : GridLength.Auto;
 			// CornerRadius takes (topLeft, topRight, bottomRight, bottomLeft). Bottom-left is
 			// rounded only when the result box is hidden, and it is assigned only when it changes.
-			double selectorBottomCornerRadius = vm1.ResultTextBoxVisible ? 0 : 10;
+			double selectorBottomCornerRadius = homeVm.ResultTextBoxVisible ? 0 : 10;
 			if (selectorBottomCornerRadius != ExpressionBorder.CornerRadius.BottomLeft)
 				ExpressionBorder.CornerRadius = new CornerRadius(10, 0, 0, selectorBottomCornerRadius);
-			if (vm1.SidePanelsVisible)
+			if (homeVm.SidePanelsVisible)
 			{
-				vm1.SwitchTabToAvailable();
+				homeVm.SwitchTabToAvailable();
 
 				// The function list and the settings expander - resources are static
 				if (Application.Current != null)
@@ -742,7 +741,7 @@ public partial class HomeView : UserControl, IToastService
 						LayoutSelector.CornerRadius = leftButtonCornerRadius;
 					if (Application.Current.Resources.TryGetResource("TopRowRightButtonRadius", Application.Current.ActualThemeVariant, out object? resObject1) && resObject1 is CornerRadius rightButtonCornerRadius)
 					{
-						if (vm1.SettingsButtonVisible)
+						if (homeVm.SettingsButtonVisible)
 						{
 							SettingsButton.CornerRadius = rightButtonCornerRadius;
 							if (Application.Current.Resources.TryGetResource("TopRowZeroCornerRadius", Application.Current.ActualThemeVariant, out object? resObject2) && resObject2 is CornerRadius zeroCornerRadius)
@@ -753,7 +752,7 @@ public partial class HomeView : UserControl, IToastService
 					}
 				}
 			}
-			vm1.AnnounceTabVisibilityChange();
+			homeVm.AnnounceTabVisibilityChange();
 		}
 	}
 	

@@ -158,7 +158,7 @@ public partial class OptionsWindow : DialogWindow
         await App.OpenExternalLinkAsync("https://calculator.example/help/settings.html");
     }
 
-    private async void ApplyButton_Click(object sendder, Avalonia.Interactivity.RoutedEventArgs e)
+    private async void ApplyButton_Click(object sender, Avalonia.Interactivity.RoutedEventArgs e)
     {
         // Settings are written before the event fires, so handlers read the new values. The dialog
         // stays open.
