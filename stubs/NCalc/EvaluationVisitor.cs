@@ -108,7 +108,7 @@ namespace NCalc.Visitors
             {
                 case "+": return v;
                 case "!": return !Truth(v);
-                case "~": return MathHelper.BitNot(v) ?? throw Bad("~", v, null);
+                case "~": return MathHelper.BitNot(v) ?? throw OperatorError("~", v, null);
                 default:
                     return v switch
                     {
@@ -116,12 +116,12 @@ namespace NCalc.Visitors
                         TimeSpan t => -t,
                         ComplexNumber c => Complex(-c.Real, -c.Imaginary),
                         Vector vec => new Vector(vec.Components.Select(x => -x)),
-                        _ => MathHelper.Negate(v) ?? throw Bad("-", v, null),
+                        _ => MathHelper.Negate(v) ?? throw OperatorError("-", v, null),
                     };
             }
         }
 
-        static NCalcEvaluationException Bad(string op, object? a, object? b) => new(b == null && op is "-" or "~" or "!"
+        static NCalcEvaluationException OperatorError(string op, object? a, object? b) => new(b == null && op is "-" or "~" or "!"
             ? $"Operator '{op}' cannot be applied to a value of type {a?.GetType().Name ?? "null"}"
             : $"Operator '{op}' cannot be applied to values of type {a?.GetType().Name ?? "null"} and {b?.GetType().Name ?? "null"}");
 
@@ -168,14 +168,14 @@ namespace NCalc.Visitors
                 case "&" or "|" or "xor" when a is bool x && b is bool y:
                     return op == "&" ? x & y : op == "|" ? x | y : x ^ y;
                 case "&" or "|" or "xor" or "<<" or ">>":
-                    return MathHelper.Bitwise(op switch { "xor" => 'x', "<<" => '<', ">>" => '>', _ => op[0] }, a, b) ?? throw Bad(op, a, b);
+                    return MathHelper.Bitwise(op switch { "xor" => 'x', "<<" => '<', ">>" => '>', _ => op[0] }, a, b) ?? throw OperatorError(op, a, b);
                 case "^":
-                    if (a is ComplexNumber || b is ComplexNumber) throw Bad(op, a, b);
-                    return MathHelper.Pow(Fraction(a), Fraction(b), false, _math) ?? throw Bad(op, a, b);
+                    if (a is ComplexNumber || b is ComplexNumber) throw OperatorError(op, a, b);
+                    return MathHelper.Pow(Fraction(a), Fraction(b), false, _math) ?? throw OperatorError(op, a, b);
             }
             char o = op == "div" ? 'd' : op[0];
             return Dates(o, a, b) ?? Percents(o, a, b) ?? Complexes(o, a, b) ?? Vectors(o, a, b)
-                ?? MathHelper.Arith(o, Fraction(a), Fraction(b), false, _math) ?? throw Bad(op, a, b);
+                ?? MathHelper.Arith(o, Fraction(a), Fraction(b), false, _math) ?? throw OperatorError(op, a, b);
         }
 
         string Text(object? v) => v switch
@@ -231,7 +231,7 @@ namespace NCalc.Visitors
         {
             if (a is not ComplexNumber && b is not ComplexNumber) return null;
             static (BigDecimal, BigDecimal) Parts(object v) => v is ComplexNumber c ? (c.Real, c.Imaginary)
-                : MathHelper.IsBoxedNumberOrBigNumber(v) ? (MathHelper.ConvertToBigDecimal(v), BigDecimal.Zero) : throw Bad("complex", v, null);
+                : MathHelper.IsBoxedNumberOrBigNumber(v) ? (MathHelper.ConvertToBigDecimal(v), BigDecimal.Zero) : throw OperatorError("complex", v, null);
             var (x, y) = Parts(a);
             var (u, v) = Parts(b);
             switch (o)

@@ -254,25 +254,25 @@ namespace NCalc.Helpers
             switch (value)
             {
                 case BigDecimal bd:
-                    if (bd.DecimalPlaces == 0 || bd.GetFractionalPart().IsZero()) return Small(bd.WholeValue);
+                    if (bd.DecimalPlaces == 0 || bd.GetFractionalPart().IsZero()) return NarrowToSmallestType(bd.WholeValue);
                     if (bd <= decimal.MaxValue && bd >= decimal.MinValue) return (decimal)bd;
                     return bd <= double.MaxValue && bd >= double.MinValue ? (double)bd : (object)bd;
                 case float f:
-                    return f != MathF.Truncate(f) || float.IsInfinity(f) || Math.Abs(f) > long.MaxValue ? (object)f : Small((long)f);
+                    return f != MathF.Truncate(f) || float.IsInfinity(f) || Math.Abs(f) > long.MaxValue ? (object)f : NarrowToSmallestType((long)f);
                 case double d:
                     if (d != Math.Truncate(d) || double.IsInfinity(d) || Math.Abs(d) > long.MaxValue)
                         return d != Math.Truncate(d) && (float)d == d ? (float)d : (object)d;
-                    return Small((long)d);
+                    return NarrowToSmallestType((long)d);
                 case decimal m:
-                    return m != decimal.Truncate(m) || Math.Abs(m) > long.MaxValue ? (object)m : Small((long)m);
+                    return m != decimal.Truncate(m) || Math.Abs(m) > long.MaxValue ? (object)m : NarrowToSmallestType((long)m);
                 case BigInteger b:
-                    return Small(b);
+                    return NarrowToSmallestType(b);
                 default:
-                    return KindOf(value) == Kind.Long || value is ulong ? Small(BI(value!)) : value;
+                    return KindOf(value) == Kind.Long || value is ulong ? NarrowToSmallestType(BI(value!)) : value;
             }
         }
 
-        static object Small(BigInteger v)
+        static object NarrowToSmallestType(BigInteger v)
         {
             if (v.Sign < 0)
                 return v >= sbyte.MinValue ? (sbyte)v : v >= short.MinValue ? (short)v : v >= int.MinValue ? (int)v : v >= long.MinValue ? (object)(long)v : v;

@@ -17,8 +17,8 @@ namespace NCalc
 {
     internal class Parser
     {
-        readonly string _s;
-        int _p;
+        readonly string _text;
+        int _pos;
         readonly ExpressionOptions _options;
         readonly AdvancedExpressionOptions _adv;
         readonly string _dec;
@@ -30,7 +30,7 @@ namespace NCalc
 
         internal Parser(string text, ExpressionOptions options, AdvancedExpressionOptions adv, CultureInfo culture)
         {
-            _s = text;
+            _text = text;
             _options = options;
             _adv = adv;
             _dec = adv.DecimalSep;
@@ -50,16 +50,16 @@ namespace NCalc
             while (true)
             {
                 _doc = null;
-                Ws();
-                if (_p >= _s.Length) break;
-                if (Peek(';')) { _p++; continue; }
+                SkipWhitespace();
+                if (_pos >= _text.Length) break;
+                if (Peek(';')) { _pos++; continue; }
                 list.Add(Statement());
-                int end = _p;
-                Ws();
-                if (_p >= _s.Length) break;
-                if (Peek(';')) { _p++; continue; }
-                if (!_newline) throw Error(_s[_p] == ')' ? "Unexpected ')'" : $"Unexpected character '{_s[_p]}'");
-                _p = end;
+                int end = _pos;
+                SkipWhitespace();
+                if (_pos >= _text.Length) break;
+                if (Peek(';')) { _pos++; continue; }
+                if (!_newline) throw Error(_text[_pos] == ')' ? "Unexpected ')'" : $"Unexpected character '{_text[_pos]}'");
+                _pos = end;
             }
             return list.Count == 0 ? new ValueExpression(null) : list.Count == 1 ? list[0] : new StatementSequence(list);
         }
@@ -68,75 +68,75 @@ namespace NCalc
 
         NCalcParserException Error(string message, int? at = null)
         {
-            int pos = Math.Min(at ?? _p, _s.Length), line = 1, col = 1;
-            for (int i = 0; i < pos; i++) { if (_s[i] == '\n') { line++; col = 1; } else col++; }
+            int pos = Math.Min(at ?? _pos, _text.Length), line = 1, col = 1;
+            for (int i = 0; i < pos; i++) { if (_text[i] == '\n') { line++; col = 1; } else col++; }
             var position = new Parlot.TextPosition(pos, line, col);
             return new NCalcParserException(message, new Parlot.ParseException(message, position)) { Position = position };
         }
 
-        void Ws()
+        void SkipWhitespace()
         {
             _newline = false;
-            while (_p < _s.Length)
+            while (_pos < _text.Length)
             {
-                char c = _s[_p];
-                if (c == '\n') { _newline = true; _p++; }
-                else if (char.IsWhiteSpace(c)) _p++;
+                char c = _text[_pos];
+                if (c == '\n') { _newline = true; _pos++; }
+                else if (char.IsWhiteSpace(c)) _pos++;
                 else if (c == '/' && At("//"))
                 {
-                    int end = _s.IndexOf('\n', _p);
-                    if (end < 0) end = _s.Length;
-                    if (At("///")) (_doc ??= new()).Add(_s[_p..end].TrimEnd('\r'));
-                    _p = end;
+                    int end = _text.IndexOf('\n', _pos);
+                    if (end < 0) end = _text.Length;
+                    if (At("///")) (_doc ??= new()).Add(_text[_pos..end].TrimEnd('\r'));
+                    _pos = end;
                 }
                 else if (c == '/' && At("/*"))
                 {
-                    int end = _s.IndexOf("*/", _p + 2, StringComparison.Ordinal);
+                    int end = _text.IndexOf("*/", _pos + 2, StringComparison.Ordinal);
                     if (end < 0) throw Error("Unterminated comment");
-                    _p = end + 2;
+                    _pos = end + 2;
                 }
                 else break;
             }
         }
 
-        bool Peek(char c) => _p < _s.Length && _s[_p] == c;
-        bool At(string t) => string.CompareOrdinal(_s, _p, t, 0, t.Length) == 0;
+        bool Peek(char c) => _pos < _text.Length && _text[_pos] == c;
+        bool At(string t) => string.CompareOrdinal(_text, _pos, t, 0, t.Length) == 0;
         static bool IdStart(char c) => char.IsLetter(c) || c == '_';
         static bool IdChar(char c) => char.IsLetterOrDigit(c) || c == '_';
 
         bool Take(string t)
         {
-            int save = _p;
-            Ws();
-            if (!At(t)) { _p = save; return false; }
-            _p += t.Length;
+            int save = _pos;
+            SkipWhitespace();
+            if (!At(t)) { _pos = save; return false; }
+            _pos += t.Length;
             return true;
         }
 
         bool TakeNot(string t, string notFollowedBy)
         {
-            int save = _p;
-            Ws();
-            if (!At(t) || _p + t.Length < _s.Length && notFollowedBy.IndexOf(_s[_p + t.Length]) >= 0) { _p = save; return false; }
-            _p += t.Length;
+            int save = _pos;
+            SkipWhitespace();
+            if (!At(t) || _pos + t.Length < _text.Length && notFollowedBy.IndexOf(_text[_pos + t.Length]) >= 0) { _pos = save; return false; }
+            _pos += t.Length;
             return true;
         }
 
         bool TakeWord(string w)
         {
-            int save = _p;
-            Ws();
-            if (_p + w.Length > _s.Length || string.Compare(_s, _p, w, 0, w.Length, StringComparison.OrdinalIgnoreCase) != 0
-                || _p + w.Length < _s.Length && IdChar(_s[_p + w.Length])) { _p = save; return false; }
-            _p += w.Length;
+            int save = _pos;
+            SkipWhitespace();
+            if (_pos + w.Length > _text.Length || string.Compare(_text, _pos, w, 0, w.Length, StringComparison.OrdinalIgnoreCase) != 0
+                || _pos + w.Length < _text.Length && IdChar(_text[_pos + w.Length])) { _pos = save; return false; }
+            _pos += w.Length;
             return true;
         }
 
         void Expect(char c)
         {
-            Ws();
-            if (!Peek(c)) throw Error(_p >= _s.Length ? $"Expected '{c}' but the expression ended" : $"Expected '{c}' but found '{_s[_p]}'");
-            _p++;
+            SkipWhitespace();
+            if (!Peek(c)) throw Error(_pos >= _text.Length ? $"Expected '{c}' but the expression ended" : $"Expected '{c}' but found '{_text[_pos]}'");
+            _pos++;
         }
 
         bool TakeSeparator() => Take(";") || _commaArgs && Take(",");
@@ -148,19 +148,19 @@ namespace NCalc
         LogicalExpression Statement()
         {
             var doc = _doc == null ? null : string.Join("\n", _doc);
-            int start = _p;
+            int start = _pos;
             if (TakeWord("function"))
             {
-                Ws();
-                if (_p < _s.Length && IdStart(_s[_p]))
+                SkipWhitespace();
+                if (_pos < _text.Length && IdStart(_text[_pos]))
                 {
                     var head = Postfix();
                     if (head is not FunctionCall call) throw Error("Expected a function header", start);
-                    Ws();
+                    SkipWhitespace();
                     LogicalExpression body = Peek('{') ? Primary() : (Take(":=") || Take("=") ? Assignment() : throw Error("Expected ':=' after the function header"));
                     return Define(call, body, doc, start);
                 }
-                _p = start;
+                _pos = start;
             }
             var e = Assignment();
             return e is FunctionDefinition fd && doc != null ? Define(fd, doc) : e;
@@ -190,17 +190,17 @@ namespace NCalc
 
         LogicalExpression Assignment()
         {
-            Ws();
-            int pos = _p;
+            SkipWhitespace();
+            int pos = _pos;
             var left = Ternary();
-            int opPos = _p;
+            int opPos = _pos;
             if (Take(":=") || _cStyle && TakeNot("=", "="))
             {
-                Ws();
+                SkipWhitespace();
                 LogicalExpression right = left is FunctionCall && Peek('{') ? Primary() : Assignment();
                 if (left is Identifier id) return At(new Assignment(id.Name, right), pos);
                 // "null" reaches the caller's UpdateParameter like a name, which refuses it with its own message.
-                if (left is ValueExpression { Value: null } && _s[pos..opPos].Trim().Equals("null", StringComparison.OrdinalIgnoreCase))
+                if (left is ValueExpression { Value: null } && _text[pos..opPos].Trim().Equals("null", StringComparison.OrdinalIgnoreCase))
                     return At(new Assignment("null", right), pos);
                 if (left is FunctionCall call) return Define(call, right, null, pos);
                 throw Error("Only a name can be assigned to", opPos);
@@ -224,9 +224,9 @@ namespace NCalc
             var left = next();
             while (true)
             {
-                int save = _p;
+                int save = _pos;
                 var o = op();
-                if (o == null) { _p = save; return left; }
+                if (o == null) { _pos = save; return left; }
                 var right = next();
                 left = At(new BinaryExpression(o, left, right), left.Position);
             }
@@ -249,8 +249,8 @@ namespace NCalc
 
         LogicalExpression Unary()
         {
-            Ws();
-            int pos = _p;
+            SkipWhitespace();
+            int pos = _pos;
             string? op = Take("-") || Take("−") ? "-" : Take("+") ? "+" : TakeNot("!", "=") || TakeWord("not") ? "!" : Take("~") ? "~" : null;
             return op == null ? Power() : At(new UnaryExpression(op, Unary()), pos);
         }
@@ -268,11 +268,11 @@ namespace NCalc
             var e = Primary();
             while (_percent && Take("%"))
             {
-                int save = _p;
-                Ws();
-                bool operand = _p < _s.Length && (IdChar(_s[_p]) || "(\"'#@".IndexOf(_s[_p]) >= 0);
-                _p = save;
-                if (operand) { _p--; break; }
+                int save = _pos;
+                SkipWhitespace();
+                bool operand = _pos < _text.Length && (IdChar(_text[_pos]) || "(\"'#@".IndexOf(_text[_pos]) >= 0);
+                _pos = save;
+                if (operand) { _pos--; break; }
                 e = At(new PercentExpression(e), e.Position);
             }
             return e;
@@ -280,11 +280,11 @@ namespace NCalc
 
         LogicalExpression Primary()
         {
-            Ws();
-            int pos = _p;
-            if (_p >= _s.Length) throw Error("Unexpected end of the expression");
-            char c = _s[_p];
-            if (char.IsDigit(c) || (At(_dec) || _dec2 != null && At(_dec2)) && _p + 1 < _s.Length && char.IsDigit(_s[_p + 1]))
+            SkipWhitespace();
+            int pos = _pos;
+            if (_pos >= _text.Length) throw Error("Unexpected end of the expression");
+            char c = _text[_pos];
+            if (char.IsDigit(c) || (At(_dec) || _dec2 != null && At(_dec2)) && _pos + 1 < _text.Length && char.IsDigit(_text[_pos + 1]))
                 return At(new ValueExpression(Number()), pos);
             if (c == '"') return At(new ValueExpression(QuotedString('"')), pos);
             if (c == '\'')
@@ -295,7 +295,7 @@ namespace NCalc
             if (c == '#') return At(new ValueExpression(DateLiteral()), pos);
             if (c == '(')
             {
-                _p++;
+                _pos++;
                 if (Take(")")) return At(new LogicalExpressionList(new()), pos);
                 var first = Assignment();
                 if (Take(")")) return At(new ExpressionGroup(first), pos);
@@ -306,7 +306,7 @@ namespace NCalc
             }
             if (c == '[')
             {
-                _p++;
+                _pos++;
                 var items = new List<LogicalExpression>();
                 if (!Take("]"))
                 {
@@ -317,29 +317,29 @@ namespace NCalc
             }
             if (c == '{')
             {
-                _p++;
+                _pos++;
                 var list = new List<LogicalExpression>();
                 while (true)
                 {
-                    Ws();
+                    SkipWhitespace();
                     if (Take("}")) break;
                     if (Take(";")) continue;
                     list.Add(Assignment());
-                    Ws();
+                    SkipWhitespace();
                     if (!Peek('}') && !Peek(';') && !_newline) throw Error("Expected '}'");
                 }
                 return At(new StatementSequence(list), pos);
             }
             if (c == '@')
             {
-                _p++;
+                _pos++;
                 return At(new FunctionCall("@", Arguments() ?? new()), pos);
             }
             if (IdStart(c))
             {
-                int start = _p;
-                while (_p < _s.Length && IdChar(_s[_p])) _p++;
-                string name = _s[start.._p];
+                int start = _pos;
+                while (_pos < _text.Length && IdChar(_text[_pos])) _pos++;
+                string name = _text[start.._pos];
                 switch (name.ToLowerInvariant())
                 {
                     case "true": return At(new ValueExpression(true), pos);
@@ -354,10 +354,10 @@ namespace NCalc
 
         List<LogicalExpression>? Arguments()
         {
-            int save = _p;
-            Ws();
-            if (!Peek('(')) { _p = save; return null; }
-            _p++;
+            int save = _pos;
+            SkipWhitespace();
+            if (!Peek('(')) { _pos = save; return null; }
+            _pos++;
             var args = new List<LogicalExpression>();
             if (Take(")")) return args;
             do args.Add(Assignment()); while (TakeSeparator());
@@ -367,18 +367,18 @@ namespace NCalc
 
         string QuotedString(char q)
         {
-            int start = _p++;
+            int start = _pos++;
             var sb = new StringBuilder();
             while (true)
             {
-                if (_p >= _s.Length) throw Error("Unterminated string", start);
-                char c = _s[_p++];
+                if (_pos >= _text.Length) throw Error("Unterminated string", start);
+                char c = _text[_pos++];
                 if (c == q)
                 {
-                    if (Peek(q)) { sb.Append(q); _p++; continue; }
+                    if (Peek(q)) { sb.Append(q); _pos++; continue; }
                     return sb.ToString();
                 }
-                if (c == '\\' && _p < _s.Length && (_s[_p] == q || _s[_p] == '\\')) c = _s[_p++];
+                if (c == '\\' && _pos < _text.Length && (_text[_pos] == q || _text[_pos] == '\\')) c = _text[_pos++];
                 sb.Append(c);
             }
         }
@@ -387,22 +387,22 @@ namespace NCalc
 
         object Number()
         {
-            int start = _p;
-            if (_s[_p] == '0' && _p + 2 < _s.Length && "xXbBoO".IndexOf(_s[_p + 1]) >= 0)
+            int start = _pos;
+            if (_text[_pos] == '0' && _pos + 2 < _text.Length && "xXbBoO".IndexOf(_text[_pos + 1]) >= 0)
             {
-                int radix = char.ToLowerInvariant(_s[_p + 1]) switch { 'x' => 16, 'b' => 2, _ => 8 };
-                _p += 2;
+                int radix = char.ToLowerInvariant(_text[_pos + 1]) switch { 'x' => 16, 'b' => 2, _ => 8 };
+                _pos += 2;
                 BigInteger v = 0;
                 int digits = 0;
-                for (; _p < _s.Length; _p++)
+                for (; _pos < _text.Length; _pos++)
                 {
-                    if (_s[_p] == '_') continue;
-                    int d = HexDigit(_s[_p]);
+                    if (_text[_pos] == '_') continue;
+                    int d = HexDigit(_text[_pos]);
                     if (d < 0 || d >= radix) break;
                     v = v * radix + d;
                     digits++;
                 }
-                if (digits == 0) throw Error("Digits expected", _p);
+                if (digits == 0) throw Error("Digits expected", _pos);
                 return NarrowInteger(v);
             }
             var mant = new StringBuilder();
@@ -410,55 +410,55 @@ namespace NCalc
             bool isFloat = false;
             Digits(mant, true);
             string? sep = At(_dec) ? _dec : _dec2 != null && At(_dec2) ? _dec2 : null;
-            if (sep != null && _p + sep.Length < _s.Length && char.IsDigit(_s[_p + sep.Length]))
+            if (sep != null && _pos + sep.Length < _text.Length && char.IsDigit(_text[_pos + sep.Length]))
             {
-                _p += sep.Length;
+                _pos += sep.Length;
                 int before = mant.Length;
                 Digits(mant, false);
                 frac = mant.Length - before;
                 isFloat = true;
             }
             int exp = 0;
-            if (_p < _s.Length && (_s[_p] == 'e' || _s[_p] == 'E'))
+            if (_pos < _text.Length && (_text[_pos] == 'e' || _text[_pos] == 'E'))
             {
-                int q = _p + 1;
-                if (q < _s.Length && (_s[q] == '+' || _s[q] == '-')) q++;
-                if (q < _s.Length && char.IsDigit(_s[q]))
+                int q = _pos + 1;
+                if (q < _text.Length && (_text[q] == '+' || _text[q] == '-')) q++;
+                if (q < _text.Length && char.IsDigit(_text[q]))
                 {
                     int e0 = q;
-                    while (q < _s.Length && char.IsDigit(_s[q])) q++;
-                    if (!int.TryParse(_s[(_p + 1)..q], NumberStyles.AllowLeadingSign, CultureInfo.InvariantCulture, out exp) || Math.Abs(exp) > 100000)
+                    while (q < _text.Length && char.IsDigit(_text[q])) q++;
+                    if (!int.TryParse(_text[(_pos + 1)..q], NumberStyles.AllowLeadingSign, CultureInfo.InvariantCulture, out exp) || Math.Abs(exp) > 100000)
                         throw Error("Exponent out of range", e0);
-                    _p = q;
+                    _pos = q;
                     isFloat = true;
                 }
             }
             object value = isFloat ? MakeFloat(BigInteger.Parse(mant.ToString(), CultureInfo.InvariantCulture), exp - frac) : NarrowInteger(BigInteger.Parse(mant.ToString(), CultureInfo.InvariantCulture));
-            if (_complex && _p < _s.Length && _s[_p] == 'i' && (_p + 1 >= _s.Length || !IdChar(_s[_p + 1])))
+            if (_complex && _pos < _text.Length && _text[_pos] == 'i' && (_pos + 1 >= _text.Length || !IdChar(_text[_pos + 1])))
             {
-                _p++;
+                _pos++;
                 return new ComplexNumber(BigDecimal.Zero, Helpers.MathHelper.ConvertToBigDecimal(value));
             }
-            if (_p < _s.Length && IdStart(_s[_p])) throw Error($"Unexpected character '{_s[_p]}'");
+            if (_pos < _text.Length && IdStart(_text[_pos])) throw Error($"Unexpected character '{_text[_pos]}'");
             return value;
         }
 
         void Digits(StringBuilder sb, bool allowGroups)
         {
-            while (_p < _s.Length)
+            while (_pos < _text.Length)
             {
-                char c = _s[_p];
-                if (char.IsDigit(c)) { sb.Append(c); _p++; }
-                else if (c == '_' && _p + 1 < _s.Length && char.IsDigit(_s[_p + 1])) _p++;
-                else if (allowGroups && _group != null && At(_group) && GroupFollows(_p + _group.Length)) _p += _group.Length;
+                char c = _text[_pos];
+                if (char.IsDigit(c)) { sb.Append(c); _pos++; }
+                else if (c == '_' && _pos + 1 < _text.Length && char.IsDigit(_text[_pos + 1])) _pos++;
+                else if (allowGroups && _group != null && At(_group) && GroupFollows(_pos + _group.Length)) _pos += _group.Length;
                 else break;
             }
         }
 
         bool GroupFollows(int q)
         {
-            for (int i = 0; i < 3; i++) if (q + i >= _s.Length || !char.IsDigit(_s[q + i])) return false;
-            return q + 3 >= _s.Length || !char.IsDigit(_s[q + 3]);
+            for (int i = 0; i < 3; i++) if (q + i >= _text.Length || !char.IsDigit(_text[q + i])) return false;
+            return q + 3 >= _text.Length || !char.IsDigit(_text[q + 3]);
         }
 
         static int HexDigit(char c) => c >= '0' && c <= '9' ? c - '0' : c >= 'a' && c <= 'f' ? c - 'a' + 10 : c >= 'A' && c <= 'F' ? c - 'A' + 10 : -1;
@@ -481,11 +481,11 @@ namespace NCalc
 
         object DateLiteral()
         {
-            int start = _p++;
-            int end = _s.IndexOf('#', _p);
+            int start = _pos++;
+            int end = _text.IndexOf('#', _pos);
             if (end < 0) throw Error("Unterminated date literal", start);
-            string text = _s[_p..end].Trim();
-            _p = end + 1;
+            string text = _text[_pos..end].Trim();
+            _pos = end + 1;
             var inv = CultureInfo.InvariantCulture;
             if (Regex.IsMatch(text, @"^-?(\d+\.)?\d{1,2}:\d{2}(:\d{2}(\.\d+)?)?$") && TimeSpan.TryParse(text, inv, out var ts)) return ts;
             if (DateTime.TryParse(text, _adv, DateTimeStyles.AllowWhiteSpaces, out var dt)
