@@ -532,9 +532,9 @@ public partial class CalcModel : ObservableObject
          }
          else
          {
-            if (unitConstant is int unit1)
+            if (unitConstant is int unitCode)
             {
-               value = unit1;
+               value = unitCode;
                return true;
             }
             else if (unitConstant is UnitOfMeasurement unit)
