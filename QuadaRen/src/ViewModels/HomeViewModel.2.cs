@@ -2173,14 +2173,15 @@ namespace QuadaRen.ViewModels
         }
 
         /// <summary>
-        /// A history entry's edit triggers a settings save. Failures are reported and swallowed
+        /// A history entry's edit triggers a history save. Failures are reported and swallowed
         /// because this method is async void.
         /// </summary>
         internal async void NotifyHistoryItemChanged(HistoryItem historyItem)
         {
             try
             {
-                await App.SaveSettingsAsync();
+                if (AppOptions.SaveHistory)
+                    await SaveHistoryAsync();
             }
             catch (Exception ex)
             {

@@ -1749,7 +1749,8 @@ namespace QuadaRen.ViewModels {
 
         internal async void NotifyHistoryItemChanged(HistoryItem historyItem) {
             try {
-                await App.SaveSettingsAsync();
+                if (AppOptions.SaveHistory)
+                    await SaveHistoryAsync();
             } catch (Exception ex) {
                 App.ShowDebugError(ex);
             }
