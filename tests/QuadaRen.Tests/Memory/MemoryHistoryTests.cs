@@ -233,7 +233,7 @@ public class MemoryHistoryTests : IDisposable
         Assert.False(view.TextEditDialog.IsVisible);
         Assert.Equal("my sum", top.Comment);
         string file = Path.Combine(Utils.GetApplicationDirectory(), "history.json");
-        WaitFor(() => File.ReadAllText(file).Contains("my sum"));
+        WaitFor(() => File.Exists(file) && File.ReadAllText(file).Contains("my sum"));
         Assert.Contains("\"my sum\"", File.ReadAllText(file));
         Dispatcher.UIThread.RunJobs();
         var comment = view.HistorySideListBox.GetVisualDescendants().OfType<TextBlock>().Single(t => t.Text == "my sum");
